@@ -1,0 +1,12 @@
+namespace Printer.Controller
+{
+    /// <summary>
+    /// Kind of database object listed when browsing a database source.
+    /// </summary>
+    public enum DatabaseShow
+    {
+       Table,
+       Views,
+       StoreProcedures
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+
+namespace ShapesEditorDll.Shapes
+{
+    /// <summary>
+    /// Value holds a boxed TBarcodeCompositeComponentTypes typed as Enum, and callers must cast it
+    /// back.
+    /// </summary>
+    public class CompositeComponentTypeList
+    {
+        private string _Name;
+        private Enum _Value;
+        public Enum Value
+        {
+            set
+            {
+                _Value = value;
+            }
+            get
+            {
+                return _Value;
+            }
+        }
+        public string Name
+        {
+            set
+            {
+                _Name = value;
+            }
+            get
+            {
+                return _Name;
+            }
+        }
+        /// <summary>
+        /// Builds a new list each call. If two members share one value, Enum.GetValues yields that
+        /// value twice, and both entries get the same name.
+        /// </summary>
+        public static List<CompositeComponentTypeList> getEnumList()
+        {
+            List<CompositeComponentTypeList> _enumList = new List<CompositeComponentTypeList>();
+            Type _enumType = typeof(TECIT.TBarCode.TBarcodeCompositeComponentTypes);
+            foreach (Enum value in Enum.GetValues(_enumType))
+            {
+                // The member name is shown unchanged, underscores included.
+                _enumList.Add(new CompositeComponentTypeList
+                {
+                    _Name = value.ToString(),
+                    _Value = (TECIT.TBarCode.TBarcodeCompositeComponentTypes)value
+                });
+            }
+            return _enumList;
+        }
+    }
+}
