@@ -40,14 +40,14 @@ namespace ShapesEditorDll.Shapes
         public static List<AZTECFormatList> getEnumList()
         {
             List<AZTECFormatList> _enumList = new List<AZTECFormatList>();
-            Type _enumType = typeof(TECIT.TBarCode.AztecCodeFormat);
-            foreach (Enum value in Enum.GetValues(_enumType))
+            Type _enumType = typeof(AztecCodeFormat);
+            foreach (Enum value in EnumListing.GetValues(_enumType))
             {
                 // Every underscore becomes a slash, so a member A_B shows as A/B.
                 _enumList.Add(new AZTECFormatList
                 {
-                    _Name = value.ToString().Replace('_', '/'),
-                    _Value = (TECIT.TBarCode.AztecCodeFormat)value
+                    _Name = EnumListing.GetName(value).Replace('_', '/'),
+                    _Value = (AztecCodeFormat)value
                 });
             }
             return _enumList;

@@ -39,14 +39,14 @@ namespace ShapesEditorDll.Shapes
         public static List<AZTECSizeList> getEnumList()
         {
             List<AZTECSizeList> _enumList = new List<AZTECSizeList>();
-            Type _enumType = typeof(TECIT.TBarCode.AztecCodeSize);
+            Type _enumType = typeof(AztecCodeSize);
             foreach (Enum value in Enum.GetValues(_enumType))
             {
                 // Every underscore becomes a space, so a member A_B shows as A B.
                 _enumList.Add(new AZTECSizeList
                 {
                     _Name = value.ToString().Replace('_', ' '),
-                    _Value = (TECIT.TBarCode.AztecCodeSize)value
+                    _Value = (AztecCodeSize)value
                 });
             }
             return _enumList;

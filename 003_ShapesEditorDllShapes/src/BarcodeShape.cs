@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D ;
 using ShapesEditorDll;
-using TECIT.TBarCode;
 using System.Linq;
 
 namespace ShapesEditorDll.Shapes

@@ -39,15 +39,15 @@ namespace ShapesEditorDll.Shapes
         public static List<BearerBarTypeList> getEnumList()
         {
             List<BearerBarTypeList> _enumList = new List<BearerBarTypeList>();
-            Type _enumType = typeof(TECIT.TBarCode.TBarcodeBearerBarType);
-            foreach (Enum value in Enum.GetValues(_enumType))
+            Type _enumType = typeof(TBarcodeBearerBarType);
+            foreach (Enum value in EnumListing.GetValues(_enumType))
             {
                 // Every 1 becomes '(' and every 2 becomes ')', then underscores become spaces. A
                 // member X_1Y2 would show as X (Y). Digits meant as numbers are replaced too.
                 _enumList.Add(new BearerBarTypeList
                 {
-                    _Name = value.ToString().Replace('1', '(').Replace('2', ')').Replace('_', ' '),
-                    _Value = (TECIT.TBarCode.TBarcodeBearerBarType)value
+                    _Name = EnumListing.GetName(value).Replace('1', '(').Replace('2', ')').Replace('_', ' '),
+                    _Value = (TBarcodeBearerBarType)value
                 });
             }
             return _enumList;

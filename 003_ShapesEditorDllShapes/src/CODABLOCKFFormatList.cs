@@ -39,14 +39,14 @@ namespace ShapesEditorDll.Shapes
         public static List<CODABLOCKFFormatList> getEnumList()
         {
             List<CODABLOCKFFormatList> _enumList = new List<CODABLOCKFFormatList>();
-            Type _enumType = typeof(TECIT.TBarCode.CODABLOCKFFORMAT);
+            Type _enumType = typeof(CODABLOCKFFORMAT);
             foreach (Enum value in Enum.GetValues(_enumType))
             {
                 // Every underscore becomes a slash, so A_B shows as A/B.
                 _enumList.Add(new CODABLOCKFFormatList
                 {
                     _Name = value.ToString().Replace('_', '/'),
-                    _Value = (TECIT.TBarCode.CODABLOCKFFORMAT)value
+                    _Value = (CODABLOCKFFORMAT)value
                 });
             }
             return _enumList;

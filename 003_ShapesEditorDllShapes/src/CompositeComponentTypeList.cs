@@ -34,20 +34,20 @@ namespace ShapesEditorDll.Shapes
             }
         }
         /// <summary>
-        /// Builds a new list each call. If two members share one value, Enum.GetValues yields that
-        /// value twice, and both entries get the same name.
+        /// Builds a new list each call. EnumListing gives a value that two members share once,
+        /// under its listed name, so ccNone does not add a second None.
         /// </summary>
         public static List<CompositeComponentTypeList> getEnumList()
         {
             List<CompositeComponentTypeList> _enumList = new List<CompositeComponentTypeList>();
-            Type _enumType = typeof(TECIT.TBarCode.TBarcodeCompositeComponentTypes);
-            foreach (Enum value in Enum.GetValues(_enumType))
+            Type _enumType = typeof(TBarcodeCompositeComponentTypes);
+            foreach (Enum value in EnumListing.GetValues(_enumType))
             {
                 // The member name is shown unchanged, underscores included.
                 _enumList.Add(new CompositeComponentTypeList
                 {
-                    _Name = value.ToString(),
-                    _Value = (TECIT.TBarCode.TBarcodeCompositeComponentTypes)value
+                    _Name = EnumListing.GetName(value),
+                    _Value = (TBarcodeCompositeComponentTypes)value
                 });
             }
             return _enumList;

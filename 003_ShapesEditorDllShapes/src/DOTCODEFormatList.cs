@@ -39,14 +39,14 @@ namespace ShapesEditorDll.Shapes
         public static List<DOTCODEFormatList> getEnumList()
         {
             List<DOTCODEFormatList> _enumList = new List<DOTCODEFormatList>();
-            Type _enumType = typeof(TECIT.TBarCode.DOTCODEFormat);
-            foreach (Enum value in Enum.GetValues(_enumType))
+            Type _enumType = typeof(DOTCODEFormat);
+            foreach (Enum value in EnumListing.GetValues(_enumType))
             {
                 // Every underscore becomes a space, so A_B shows as A B.
                 _enumList.Add(new DOTCODEFormatList
                 {
-                    _Name = value.ToString().Replace('_', ' '),
-                    _Value = (TECIT.TBarCode.DOTCODEFormat)value
+                    _Name = EnumListing.GetName(value).Replace('_', ' '),
+                    _Value = (DOTCODEFormat)value
                 });
             }
             return _enumList;

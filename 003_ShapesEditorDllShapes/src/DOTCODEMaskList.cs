@@ -38,14 +38,14 @@ namespace ShapesEditorDll.Shapes
         public static List<DOTCODEMaskList> getEnumList()
         {
             List<DOTCODEMaskList> _enumList = new List<DOTCODEMaskList>();
-            Type _enumType = typeof(TECIT.TBarCode.DOTCODEMask);
+            Type _enumType = typeof(DOTCODEMask);
             foreach (Enum value in Enum.GetValues(_enumType))
             {
                 // Every underscore becomes a space, so A_B shows as A B.
                 _enumList.Add(new DOTCODEMaskList
                 {
                     _Name = value.ToString().Replace('_', ' '),
-                    _Value = (TECIT.TBarCode.DOTCODEMask)value
+                    _Value = (DOTCODEMask)value
                 });
             }
             return _enumList;

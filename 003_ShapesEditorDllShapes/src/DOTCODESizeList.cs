@@ -38,15 +38,15 @@ namespace ShapesEditorDll.Shapes
         public static List<DOTCODESizeList> getEnumList()
         {
             List<DOTCODESizeList> _enumList = new List<DOTCODESizeList>();
-            Type _enumType = typeof(TECIT.TBarCode.DOTCODESizeMode);
-            foreach (Enum value in Enum.GetValues(_enumType))
+            Type _enumType = typeof(DOTCODESizeMode);
+            foreach (Enum value in EnumListing.GetValues(_enumType))
             {
                 // Underscores become spaces, then every uppercase A becomes a slash. A member
                 // B_CAD would show as B C/D.
                 _enumList.Add(new DOTCODESizeList
                 {
-                    _Name = value.ToString().Replace('_', ' ').Replace('A', '/'),
-                    _Value = (TECIT.TBarCode.DOTCODESizeMode)value
+                    _Name = EnumListing.GetName(value).Replace('_', ' ').Replace('A', '/'),
+                    _Value = (DOTCODESizeMode)value
                 });
             }
             return _enumList;

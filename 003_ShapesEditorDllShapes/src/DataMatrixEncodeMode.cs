@@ -39,14 +39,14 @@ namespace ShapesEditorDll.Shapes
         public static List<DataMatrixEncodeMode> getEnumList()
         {
             List<DataMatrixEncodeMode> _enumList = new List<DataMatrixEncodeMode>();
-            Type _enumType = typeof(TECIT.TBarCode.TBarcodeDataMatrixEncodeMode);
+            Type _enumType = typeof(TBarcodeDataMatrixEncodeMode);
             foreach (Enum value in Enum.GetValues(_enumType))
             {
                 // Every underscore becomes a space, so A_B shows as A B.
                 _enumList.Add(new DataMatrixEncodeMode
                 {
                     _Name = value.ToString().Replace('_', ' '),
-                    _Value = (TECIT.TBarCode.TBarcodeDataMatrixEncodeMode)value
+                    _Value = (TBarcodeDataMatrixEncodeMode)value
                 });
             }
             return _enumList;

@@ -38,7 +38,7 @@ namespace ShapesEditorDll.Shapes
         public static List<DataMatrixFormatList> getEnumList()
         {
             List<DataMatrixFormatList> _enumList = new List<DataMatrixFormatList>();
-            Type _enumType = typeof(TECIT.TBarCode.TBarcodeDataMatrixFormat);
+            Type _enumType = typeof(TBarcodeDataMatrixFormat);
             foreach (Enum value in Enum.GetValues(_enumType))
             {
                 // Underscores become spaces first, then every uppercase L becomes a slash.
@@ -46,7 +46,7 @@ namespace ShapesEditorDll.Shapes
                 _enumList.Add(new DataMatrixFormatList
                 {
                     _Name = value.ToString().Replace('_', ' ').Replace('L', '/'),
-                    _Value = (TECIT.TBarCode.TBarcodeDataMatrixFormat)value
+                    _Value = (TBarcodeDataMatrixFormat)value
                 });
             }
             return _enumList;

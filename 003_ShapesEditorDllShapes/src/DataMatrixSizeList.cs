@@ -38,14 +38,14 @@ namespace ShapesEditorDll.Shapes
         public static List<DataMatrixSizeList> getEnumList()
         {
             List<DataMatrixSizeList> _enumList = new List<DataMatrixSizeList>();
-            Type _enumType = typeof(TECIT.TBarCode.TBarcodeDataMatrixSize);
+            Type _enumType = typeof(TBarcodeDataMatrixSize);
             foreach (Enum value in Enum.GetValues(_enumType))
             {
                 // Every underscore becomes a space, so A_B shows as A B.
                 _enumList.Add(new DataMatrixSizeList
                 {
                     _Name = value.ToString().Replace('_', ' '),
-                    _Value = (TECIT.TBarCode.TBarcodeDataMatrixSize)value
+                    _Value = (TBarcodeDataMatrixSize)value
                 });
             }
             return _enumList;

@@ -34,6 +34,11 @@ namespace ShapesEditorDll.Shapes
         }
 
 
+        public EllipseShape(Point location, Pen infoPen, HatchBrush hb, char brType, Size sizeShape)
+            : this(location, infoPen, hb, brType, sizeShape, false, 0f)
+        {
+        }
+
         public EllipseShape(Point location, Pen infoPen, HatchBrush hb, char brType, Size sizeShape,
             bool isCircle, float angle)
             : base(location, sizeShape)

@@ -39,14 +39,14 @@ namespace ShapesEditorDll.Shapes
         public static List<HanXinECLList> getEnumList()
         {
             List<HanXinECLList> _enumList = new List<HanXinECLList>();
-            Type _enumType = typeof(TECIT.TBarCode.HANXINErrorCorrectionLevel);
+            Type _enumType = typeof(HANXINErrorCorrectionLevel);
             foreach (Enum value in Enum.GetValues(_enumType))
             {
                 // Every underscore becomes a space, so A_B shows as A B.
                 _enumList.Add(new HanXinECLList
                 {
                     _Name = value.ToString().Replace('_', ' '),
-                    _Value = (TECIT.TBarCode.HANXINErrorCorrectionLevel)value
+                    _Value = (HANXINErrorCorrectionLevel)value
                 });
             }
             return _enumList;

@@ -39,14 +39,14 @@ namespace ShapesEditorDll.Shapes
         public static List<HanXinMaskList> getEnumList()
         {
             List<HanXinMaskList> _enumList = new List<HanXinMaskList>();
-            Type _enumType = typeof(TECIT.TBarCode.HANXINMask);
+            Type _enumType = typeof(HANXINMask);
             foreach (Enum value in Enum.GetValues(_enumType))
             {
                 // Every underscore becomes a space, so A_B shows as A B.
                 _enumList.Add(new HanXinMaskList
                 {
                     _Name = value.ToString().Replace('_', ' '),
-                    _Value = (TECIT.TBarCode.HANXINMask)value
+                    _Value = (HANXINMask)value
                 });
             }
             return _enumList;

@@ -38,6 +38,9 @@ namespace ShapesEditorDll.Shapes
         /// <param name="size">Kích thước của đối tượng</param>
         /// <param name="type">Loại của lineShape 0: Horizontal, 1: TopLeft, 2: BottomLeft, 3: Vertical</param>
         /// <param name="angle"></param>
+        public LineShape(Point location, Pen penInfo, Size size, int type) : this(location, penInfo, size, type, 0f)
+        {
+        }
         public LineShape(Point location, Pen penInfo, Size size, int type, float angle): base(location,size)
         {
             this.Angle = angle;

@@ -17,13 +17,13 @@ namespace ShapesEditorDll.Shapes
       List<MaxiCodeModeList> _ComboList = new List<MaxiCodeModeList>();
       Type enumType = typeof(MAXICODEMode);
 
-      foreach (Enum c in Enum.GetValues(enumType))
+      foreach (Enum c in EnumListing.GetValues(enumType))
       {
         // Only underscores are rewritten, to spaces. Value keeps the MAXICODEMode member boxed as
         // Enum.
         _ComboList.Add(new MaxiCodeModeList
         {
-          Name = (c.ToString().Replace('_',
+          Name = (EnumListing.GetName(c).Replace('_',
                        ' ')),
           Value = (MAXICODEMode)c
         });

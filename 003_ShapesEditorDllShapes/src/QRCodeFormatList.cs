@@ -17,12 +17,12 @@ namespace ShapesEditorDll.Shapes
       List<QRCodeFormatList> _ComboList = new List<QRCodeFormatList>();
       Type enumType = typeof(QRCODEFormat);
 
-      foreach (Enum c in Enum.GetValues(enumType))
+      foreach (Enum c in EnumListing.GetValues(enumType))
       {
         // Underscores become '/' here, not spaces as in the other lists.
         _ComboList.Add(new QRCodeFormatList
         {
-          Name = (c.ToString().Replace('_', '/')),
+          Name = (EnumListing.GetName(c).Replace('_', '/')),
           Value = (QRCODEFormat)c
         });
       }

@@ -17,12 +17,12 @@ namespace ShapesEditorDll.Shapes
       List<QuiteZoneUnitList> _ComboList = new List<QuiteZoneUnitList>();
       Type enumType = typeof(TBarcodeQuietZoneUnit);
 
-      foreach (Enum c in Enum.GetValues(enumType))
+      foreach (Enum c in EnumListing.GetValues(enumType))
       {
         // Only underscores change, to spaces.
         _ComboList.Add(new QuiteZoneUnitList
         {
-          Name = (c.ToString().Replace('_', ' ')),
+          Name = (EnumListing.GetName(c).Replace('_', ' ')),
           Value = (TBarcodeQuietZoneUnit)c
         });
       }

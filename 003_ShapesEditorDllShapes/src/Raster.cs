@@ -1,8 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TECIT.TBarCode;
+using System.Reflection;
 
 namespace ShapesEditorDll.Shapes
 {
@@ -10,7 +11,12 @@ namespace ShapesEditorDll.Shapes
 	{
 		Default,
 		GS1_UCC_EAN,
-		Industry
+		Industry,
+		/// <summary>
+		/// The name the Aztec page uses for Industry, the format that takes the application
+		/// indicator typed beside it. Hidden from EnumListing, so the list shows Industry once.
+		/// </summary>
+		[Browsable(false)] FormatSpecifier = Industry
 	}
 
 	public enum AztecCodeSize
@@ -122,7 +128,12 @@ namespace ShapesEditorDll.Shapes
 		Macro_06,
 		Macro_12,
 		Custom_Macro,
-		Reader_programming
+		Reader_programming,
+		/// <summary>
+		/// The DotCode page's name for Industry: a manually given application indicator of two
+		/// digits or one letter. Hidden from EnumListing.
+		/// </summary>
+		[Browsable(false)] ManualAlnum = Industry
 	}
 
 	public enum DOTCODEMask
@@ -153,7 +164,14 @@ namespace ShapesEditorDll.Shapes
 		Default = -1,
 		Ratio_WidthAHeight = 0,
 		Fixed_Width = 1,
-		Fixed_Height = 2
+		Fixed_Height = 2,
+		/// <summary>
+		/// The DotCode page's names: Specified is a width:height ratio, a fixed width is a fixed
+		/// column count and a fixed height a fixed row count. Hidden from EnumListing.
+		/// </summary>
+		[Browsable(false)] Specified = Ratio_WidthAHeight,
+		[Browsable(false)] FixedColumnCount = Fixed_Width,
+		[Browsable(false)] FixedRowCount = Fixed_Height
 	}
 
 	public enum GDIDrawingMethod
@@ -296,7 +314,13 @@ namespace ShapesEditorDll.Shapes
 		Standard_Symbol = 4,
 		SCM_Numeric = 2,
 		SCM_Alphanumeric = 3,
-		Full_EEC = 5
+		Full_EEC = 5,
+		/// <summary>
+		/// The MaxiCode page names modes by number. Hidden from EnumListing.
+		/// </summary>
+		[Browsable(false)] MODE_2 = SCM_Numeric,
+		[Browsable(false)] MODE_3 = SCM_Alphanumeric,
+		[Browsable(false)] MODE_4 = Standard_Symbol
 	}
 
 	public enum MicroQRCODEMask
@@ -347,7 +371,12 @@ namespace ShapesEditorDll.Shapes
 	{
 		Default,
 		GS1_UCC_EAN,
-		Industry
+		Industry,
+		/// <summary>
+		/// The QR page's name for Industry, whose application indicator the user types. Hidden
+		/// from EnumListing.
+		/// </summary>
+		[Browsable(false)] UserDefined = Industry
 	}
 
 	public enum QRCODEMask
@@ -450,7 +479,11 @@ namespace ShapesEditorDll.Shapes
 		/// <summary>
 		/// The rectangle style needs a quiet zone to be set as well, as the member name states.
 		/// </summary>
-		Rectangle_1requires_quite_zone2 = 2
+		Rectangle_1requires_quite_zone2 = 2,
+		/// <summary>
+		/// The linear page's name for NONE. Hidden from EnumListing.
+		/// </summary>
+		[Browsable(false)] bbNone = NONE
 	}
 
 	public enum TBarcodeCodePage
@@ -508,7 +541,11 @@ namespace ShapesEditorDll.Shapes
 		/// <summary>
 		/// The Composite-Component is CC-C.
 		/// </summary>
-		CCC
+		CCC,
+		/// <summary>
+		/// The general page's name for NONE. Hidden from EnumListing.
+		/// </summary>
+		[Browsable(false)] ccNone = NONE
 	}
 
 	/// <summary>
@@ -683,7 +720,17 @@ namespace ShapesEditorDll.Shapes
 		Pixel = 1,
 		Inch = 4,
 		Millimeter = 2,
-		Mils = 3
+		Mils = 3,
+		/// <summary>
+		/// The general page's names. No member above is measured in module widths or in points
+		/// (1/72 inch), so those two take new values; the renderer converts all of them. Hidden
+		/// from EnumListing, so the unit list keeps its entries.
+		/// </summary>
+		[Browsable(false)] quNoQuietZone = No_quite_zone,
+		[Browsable(false)] quMillimeter = Millimeter,
+		[Browsable(false)] quInch = Inch,
+		[Browsable(false)] quModuleWidth = 5,
+		[Browsable(false)] quPoint = 6
 	}
 
 	public enum TBarcodeQuiteZone
@@ -727,5 +774,55 @@ namespace ShapesEditorDll.Shapes
 		LEFT,
 		RIGHT,
 		CENTER
+	}
+	/// <summary>
+	/// What the *List classes put in their combo boxes. Enum.GetValues gives a value once for
+	/// each of its names, and ToString may give any of them; here each value comes once, in
+	/// Enum.GetValues order, under the name of its member not marked [Browsable(false)]. Values
+	/// that only hidden members name are left out.
+	/// </summary>
+	public static class EnumListing
+	{
+		private static readonly Dictionary<Type, List<KeyValuePair<Enum, string>>> listed = new Dictionary<Type, List<KeyValuePair<Enum, string>>>();
+
+		public static List<Enum> GetValues(Type enumType)
+		{
+			return Listed(enumType).ConvertAll(x => x.Key);
+		}
+
+		public static string GetName(Enum value)
+		{
+			foreach (KeyValuePair<Enum, string> x in Listed(value.GetType()))
+			{
+				if (x.Key.Equals(value)) return x.Value;
+			}
+			return value.ToString();
+		}
+
+		private static List<KeyValuePair<Enum, string>> Listed(Type enumType)
+		{
+			lock (listed)
+			{
+				List<KeyValuePair<Enum, string>> result;
+				if (listed.TryGetValue(enumType, out result)) return result;
+				result = new List<KeyValuePair<Enum, string>>();
+				FieldInfo[] fields = enumType.GetFields(BindingFlags.Public | BindingFlags.Static);
+				foreach (Enum value in Enum.GetValues(enumType))
+				{
+					if (result.Exists(x => x.Key.Equals(value))) continue;
+					foreach (FieldInfo field in fields)
+					{
+						BrowsableAttribute browsable = (BrowsableAttribute)Attribute.GetCustomAttribute(field, typeof(BrowsableAttribute));
+						if ((browsable == null || browsable.Browsable) && value.Equals(field.GetValue(null)))
+						{
+							result.Add(new KeyValuePair<Enum, string>(value, field.Name));
+							break;
+						}
+					}
+				}
+				listed[enumType] = result;
+				return result;
+			}
+		}
 	}
 }

@@ -100,7 +100,7 @@ namespace ShapesEditorDll.Shapes
             {
                 // The position is divided by the scale because ScaleTransform multiplies it again,
                 // putting the text back at Bounds.X, Bounds.Y.
-                g.DrawString(Data.ShiftCode[0], StringFont, brush, Bounds.X / xS, Bounds.Y / yS, FormatString);
+                TextDraw.DrawString(g, Data.ShiftCode[0], StringFont, brush, Bounds.X / xS, Bounds.Y / yS, FormatString);
             }
             // Restoring the caller's transform keeps the rotation and scale from affecting shapes
             // drawn later.
@@ -163,7 +163,7 @@ namespace ShapesEditorDll.Shapes
                         g.ScaleTransform(xS, yS);
                         // xRatio and yRatio map editor pixels to printer pixels. The position is
                         // divided by the scale because ScaleTransform multiplies it back.
-                        g.DrawString(shiftid, RIFont, brush, (int)(Bounds.Location.X / xS * xRatio), (int)(Bounds.Location.Y / yS * yRatio), FormatString);
+                        TextDraw.DrawString(g, shiftid, RIFont, brush, (int)(Bounds.Location.X / xS * xRatio), (int)(Bounds.Location.Y / yS * yRatio), FormatString);
                         g.ScaleTransform(1, 1);
                     }
                 }

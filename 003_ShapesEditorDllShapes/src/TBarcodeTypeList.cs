@@ -15,11 +15,11 @@ namespace ShapesEditorDll.Shapes
       List<TBarcodeTypeList> _ComboList = new List<TBarcodeTypeList>();
       Type enumType = typeof(TBarcodeType);
 
-      foreach (Enum c in Enum.GetValues(enumType))
+      foreach (Enum c in EnumListing.GetValues(enumType))
       {
         _ComboList.Add(new TBarcodeTypeList
         {
-          Name = (c.ToString().Replace('_', ' ')),
+          Name = (EnumListing.GetName(c).Replace('_', ' ')),
           Value = (TBarcodeType)c
         });
       }
