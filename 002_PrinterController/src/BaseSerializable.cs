@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using Printer.Controller.Controllers;
 using ShapesEditorDll.Shapes;
-using CustomTypes = ShapesEditorDll.Shapes.CustomTypes;
 using TBarCode = TECIT.TBarCode;
 
 namespace Printer.Controller

@@ -11,7 +11,6 @@ using System.Data;
 using System.Threading;
 using LibUsbDotNet.Main;
 using System.Data.OleDb;
-using ShapesEditorDll.UCBarcode;
 
 namespace Printer.Controller
 {

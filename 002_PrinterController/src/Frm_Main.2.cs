@@ -10,11 +10,8 @@ using System.Linq;
 using ShapesEditorDll;
 using ShapesEditorDll.Shapes;
 using Printer.Controller.Common;
-using Printer.Controller.CommonClasses;
-using Printer.Controller.Managers;
 using Printer.Controller.Views;
 using Printer.Controller.Properties;
-using Printer.Controller.Services;
 using PODProccess;
 using Rectangle = System.Drawing.Rectangle;
 using System.Text;
@@ -527,7 +524,7 @@ namespace Printer.Controller
             ZoomIn();
             // The zoom label shows the scale as a percentage rounded to two decimals, for example
             // 1.25 shows as 125%.
-            lb_zoomvalue.Text = (Math.Round(ScaleS * 100, 2)) + "%";
+            lb_zoomvalue.Text = (Math.Round(ScaleS * 100d, 2)) + "%";
         }
         /// <summary>
         /// Depcription: Zoom Out
@@ -535,7 +532,7 @@ namespace Printer.Controller
         private void btn_ZoomOut_Click(object sender, EventArgs e)
         {
             ZoomOut();
-            lb_zoomvalue.Text = (Math.Round(ScaleS * 100, 2)) + "%";
+            lb_zoomvalue.Text = (Math.Round(ScaleS * 100d, 2)) + "%";
         }
         /// <summary>
         /// Depcription: Autojet

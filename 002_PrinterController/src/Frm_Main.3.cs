@@ -2,24 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using JalsaVex.Controls;
-using Printer.DAL;
-using Printer.Controller.POD;
-using Printer.Controller.USbs;
 using LibUsbDotNet.Info;
 using LibUsbDotNet;
-using ShapesEditorLibs;
 using Printer.Controller.Common;
 
 namespace Printer.Controller
 {
     public partial class Frm_Main : Form
     {
-        /// <summary>
-        /// These are the Win32 execution-state flags, combined with OR for SetThreadExecutionState.
-        /// </summary>
-        const uint ES_DISPLAY_REQUIRED = 0x00000002;
-        const uint ES_CONTINUOUS = 0x80000000;
-
         #region Settings
 
         private void nud_After_ValueChanged(object sender, EventArgs e)
@@ -352,7 +342,8 @@ namespace Printer.Controller
                     // form act as if its title bar was pressed, so Windows runs its own drag loop.
                     // The call returns only after the drag ends, so Location below is the dropped
                     // position.
-                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+                    try { SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0); }
+                    catch (Exception) { } // user32 exists only on Windows; elsewhere the form is not dragged
                     // Dropping the form at the top edge (Y == 0) maximizes it. Any other drop
                     // saves the position so a later double-click can restore it.
                     if (this.Location.Y == 0)
@@ -391,7 +382,8 @@ namespace Printer.Controller
             InitThreadReciveDataPOD();
 
             //disable lock screen of computer
-                SetThreadExecutionState(ES_CONTINUOUS | ES_DISPLAY_REQUIRED);
+            try { SetThreadExecutionState(ES_CONTINUOUS | ES_DISPLAY_REQUIRED); }
+            catch (Exception) { } // kernel32 exists only on Windows; elsewhere the system's own sleep setting stays
         }
         private void Frm_Main_KeyPress(object sender, KeyPressEventArgs e)
         {

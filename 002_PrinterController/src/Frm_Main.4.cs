@@ -396,7 +396,8 @@ namespace Printer.Controller
             }
             // ES_CONTINUOUS on its own clears any earlier request that was keeping the system or
             // display awake. The FormClosed path does not make this call.
-            SetThreadExecutionState(ES_CONTINUOUS);
+            try { SetThreadExecutionState(ES_CONTINUOUS); }
+            catch (Exception) { } // kernel32 exists only on Windows
             try
             {
                 // As in FormClosed, these kills end the current process, so this handler never

@@ -15,14 +15,11 @@ using System.Security.Cryptography;
 using System.IO;
 using Printer.Controller.Properties;
 using JalsaVex.Controls;
-using Printer.Controller.POD;
 using Printer.Controller.Common;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
 using System.Net.NetworkInformation;
 using PODProccess.Controllers;
-using PODProccess.POD;
-using PODProccess.Entities;
 
 namespace Printer.Controller
 {

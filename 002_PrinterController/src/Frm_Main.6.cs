@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Printer.Controller.Common;
 using Printer.Controller.Controllers;
-using Printer.Controller.PODProccess;
-using ShapesEditor.Views;
-using TECIT.TBarCode;
-using UnitConverter;
+using static Printer.Controller.UnitConverter;
 
 namespace Printer.Controller
 {

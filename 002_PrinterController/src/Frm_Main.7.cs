@@ -24,32 +24,20 @@ using System.Xml.Serialization;
 using Timer = System.Windows.Forms.Timer;
 
 using LibUsbDotNet;
-using Texttileor;
-using Texttileor.Textile;
-using Texttileor.Inlines;
-using Texttileor.Utils;
 using ShapesEditorDll.Shapes;
 using System.Reflection.Emit;
 using Printer.Controller.Properties;
 using System.Data.SqlClient;
-using MySql.Data.MySqlClient;
 
 
-using Excel = Microsoft.Office.Interop.Excel;
-using Printer.DAL;
-using Printer.Printer_BLL;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-using TECIT.BarcodeGenerator;
 using PODProccess.Controllers;
 using PODProccess.Models;
 using Printer.Controller.Common;
-using CustomStringsDLL;
 
 
-using OfficeOpenXml;
-using Printer.Data;
 
 namespace Printer.Controller
 {

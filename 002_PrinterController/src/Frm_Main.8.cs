@@ -4,13 +4,6 @@ using System.Security.AccessControl;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using JalsaVex.Controls;
-using Printer.Core;
-using Printer.Core.Models;
-using Printer.Core.Utilities;
-using Printer.Utilities;
-using ShapesEditorDll.Models;
-using CustomControls.Controls;
-using Printer.Controller.Controls;
 using PODProccess.Controllers;
 using PODProccess.Models;
 

@@ -1,5 +1,4 @@
 using JalsaVex.Controls;
-using Printer.Controller.Common.ShareValues;
 using ShapesEditorDll.Shapes;
 using System;
 using System.Linq;
@@ -11,31 +10,12 @@ using System.IO;
 using System.Data;
 using Microsoft.Win32;
 using System.Collections.Generic;
-using PODProccess.OtherClasses;
-using PODProccess.BaseClasses;
 using System.Security.Permissions;
 using System.Security;
-using Printer.Controller.Common.Constant;
 using Printer.Controller.Common;
-using Printer.Controller.Class.ConnectionModule;
-using Printer.Controller.Class.ConnectionModule.SPI;
-using PODProccess.ShareValues;
-using Printer.Controller.Class.PODClasses.ConnectionModule;
-using Printer.Controller.UserControl;
-using Printer.Controller.Class.ConnectionModule.WaspLaserDriver;
-using System.Speech.Recognition;
-using System.Speech.Synthesis;
-using Printer.Controller.Class.ConnectionModule.PODComponent;
-using PODProccess.ConnectionModule;
-using ClosedXML.Excel;
-using EXCELIB;
-using Printer.Controller.Database;
 using System.Data;
 using System.Data.SqlClient;
-using Printer.Controller.Class.Plugins;
-using Printer.Controller.Common.Enum;
 using System.Data.OleDb;
-using Printer.Controller.Class;
 using Microsoft.VisualBasic;
 
 namespace Printer.Controller

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Printer.View;
 using ShapesEditorDll.Shapes;
 using TECIT.TBarCode.Windows;
 
@@ -56,6 +55,14 @@ namespace Printer.Controller
         /// Keeps the given shape and location and creates a new font, control and barcode settings;
         /// nothing is read from barcodeShape here.
         /// </summary>
+        /// <summary>
+        /// Model for a new barcode, with no shape yet.
+        /// </summary>
+        public Barcode_Model(Point localShape, bool edit, frm_Insert frmInsert)
+            : this(localShape, edit, frmInsert, null)
+        {
+        }
+
         public Barcode_Model(Point localShape, bool edit, frm_Insert frmInsert, BarcodeShape barcodeShape)
         {
             InsertForm = frmInsert;
@@ -207,6 +214,15 @@ namespace Printer.Controller
         /// <summary>
         /// Edit-capable constructor; unlike the one above, it always creates AddBarcode.
         /// </summary>
+        /// <summary>
+        /// Model for a new field block, with no shape yet: the same start as the 4-argument
+        /// constructor with a null shape.
+        /// </summary>
+        public FieldBlock_Model(Point mouseClick, bool edit, frm_Insert frmInsert)
+            : this(mouseClick, edit, frmInsert, null)
+        {
+        }
+
         public FieldBlock_Model(Point mouseClick, bool edit, frm_Insert frmInsert, FieldBlockShape shapeDrawn)
         {
             this.InsertForm = frmInsert;
@@ -285,6 +301,14 @@ namespace Printer.Controller
         {
             get { return _VariableImage; }
             set { _VariableImage = value; }
+        }
+
+        /// <summary>
+        /// Model for a new image, with no shape yet (a new ImageField).
+        /// </summary>
+        public Image_Model(Point mouseClick, bool edit, frm_Insert frmInsert)
+            : this(mouseClick, edit, frmInsert, null)
+        {
         }
 
         public Image_Model(Point mouseClick, bool edit, frm_Insert frmInsert, ImageShape shapeDrawn)
@@ -581,6 +605,14 @@ namespace Printer.Controller
 
         private Point _Location_Shape;
 
+        /// <summary>
+        /// Model for a new shift code, with no shape yet.
+        /// </summary>
+        public ShiftCode_Model(Point localShape, bool edit, frm_Insert f)
+            : this(localShape, edit, f, null)
+        {
+        }
+
         public ShiftCode_Model(Point localShape, bool edit, frm_Insert f, ShiftCodeShape textShape)
         {
             this.InsertForm = f;
@@ -662,6 +694,14 @@ namespace Printer.Controller
             set { _Location_Shape = value; }
         }
         private Point _Location_Shape;
+
+        /// <summary>
+        /// Model for a new static text, with no shape yet.
+        /// </summary>
+        public StaticText_Model(Point localShape, bool edit, frm_Insert f)
+            : this(localShape, edit, f, null)
+        {
+        }
 
         public StaticText_Model(Point localShape, bool edit, frm_Insert f, StringShape textShape)
         {

@@ -9,7 +9,6 @@ using System.Drawing;
 using Printer.Controller.Controllers;
 using Printer.Controller.Common;
 using Printer.Controller.Properties;
-using Printer.Controller.Models;
 
 namespace Printer.Controller
 {

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Printer.Controller.Views;
 using Printer.Controller.Properties;
 using System.Resources;
-using Printer.Controller.Models;
 
 namespace Printer.Controller
 {

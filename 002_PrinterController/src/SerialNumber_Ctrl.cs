@@ -4,7 +4,6 @@ using System.Drawing;
 using ShapesEditorDll;
 using Printer.Controller;
 using Printer.Controller.Common;
-using ShapesEditorDll.Commands;
 
 namespace Printer.Controller
 {

@@ -49,6 +49,44 @@ namespace Printer.Controller
             shiftcode_Model.InsertForm.formMain.picBox_Template.Invalidate();
         }
 
+        /// <summary>
+        /// Fills the shift code tab: the installed fonts, the font of the shape being edited (or
+        /// the preview label's font for a new one) and, when editing, its five codes and start
+        /// times.
+        /// </summary>
+        public void Load_Form_ShiftCode(ShiftCode_Model shiftcode_Model)
+        {
+            frm_Insert form = shiftcode_Model.InsertForm;
+            shiftcode_Model.Load_Font.AddSystemFont(form.cbbS_FontFamily);
+            Font font = shiftcode_Model.StringFont ?? form.lb_ShiftCode.Font;
+            form.lb_ShiftCode.Font = font;
+            // CreateAndSaveShiftCode reads the family from SelectedItem, so one is always chosen.
+            if (!form.cbbS_FontFamily.Items.Contains(font.FontFamily.Name))
+                form.cbbS_FontFamily.Items.Add(font.FontFamily.Name);
+            form.cbbS_FontFamily.SelectedItem = font.FontFamily.Name;
+            // The size box holds a whole number followed by " pt", the form the save parses.
+            form.cbbS_FontSize.Text = (int)font.Size + " pt";
+            form.btnS_FontBold.Checked = font.Bold;
+            form.btnS_FontItalic.Checked = font.Italic;
+            form.btnS_FontUnderline.Checked = font.Underline;
+
+            if (shiftcode_Model.Data != null)
+            {
+                TextBox[] codes = { form.txt_shift1, form.txt_shift2, form.txt_shift3, form.txt_shift4, form.txt_shift5 };
+                DateTimePicker[] times = { form.tpk_time1, form.tpk_time2, form.tpk_time3, form.tpk_time4, form.tpk_time5 };
+                for (int i = 0; i < codes.Length; i++)
+                {
+                    if (shiftcode_Model.Data.ShiftCode != null && i < shiftcode_Model.Data.ShiftCode.Length)
+                        codes[i].Text = shiftcode_Model.Data.ShiftCode[i] ?? "";
+                    // A picker refuses dates before its MinDate, such as an unset DateTime.
+                    if (shiftcode_Model.Data.Time != null && i < shiftcode_Model.Data.Time.Length
+                        && shiftcode_Model.Data.Time[i] >= times[i].MinDate && shiftcode_Model.Data.Time[i] <= times[i].MaxDate)
+                        times[i].Value = shiftcode_Model.Data.Time[i];
+                }
+                form.lb_ShiftCode.Text = form.txt_shift1.Text;
+            }
+        }
+
         public void Draw_ShiftCodeShape(ShiftCode_Model shiftcode_Model)
         {
             // The size is measured from the first shift code only, with no width or height limit.

@@ -6,8 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Printer.Controller.Properties;
 using Printer.Controller.Common;
-using Printer.Controller.Common.Database;
-using Printer.Controller.Tool;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 

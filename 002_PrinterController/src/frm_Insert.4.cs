@@ -7,17 +7,9 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Linq;
 using System.Windows.Forms;
-using iFilePath;
-using Printer.Controller.CheckLicense;
-using Printer.Controller.Class;
 using Printer.Controller.Properties;
-using Printer.Controller.View;
-using PODProccess.ObjLib;
-using PODProccess.ReadFile;
 using System.Diagnostics;
-using CustomMessageBox;
 using System.Security.Cryptography;
-using Printer.Controller.License;
 using System.Drawing.Imaging;
 using MessageBox = System.Windows.Forms.MessageBox;
 using Type = System.Type;
@@ -815,12 +807,6 @@ namespace Printer.Controller
         }
 
         #endregion
-
-        /// <summary>
-        /// Static, so every frm_Insert instance shares one grab point.
-        /// </summary>
-        private static Point startPoint;
-        private bool drag;
 
         private void Title_MouseUp(object sender, MouseEventArgs e)
         {

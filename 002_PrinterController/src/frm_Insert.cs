@@ -2,24 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Printer.Controller.Controls;
 
-using Printer.Controller.Models;
 using System.Threading;
-using Printer.Controller.Utils;
 using ShapesEditorDll.Shapes;
-using Printer.Controller.Controls.Line;
 using Printer.Controller.Properties;
-using Printer.Controller.Dialog;
-using MySql.Data.MySqlClient;
-using OfficeOpenXml;
-using Printer.Controller.Views.Layouts;
-using Printer.Controller.Printer;
 using System.Data.SqlClient;
-using Printer.Controller.Printer.Utils;
 using Printer.Controller.Views.UserControls;
 using System.Timers;
-using Printer.Controller.Controllers.ProductDetails;
 
 namespace Printer.Controller
 {
@@ -342,6 +331,11 @@ namespace Printer.Controller
         private ImageList imagelist_PenStyle;
         public CheckBox cbx_NumberSpace;
         private CheckBox btn_Serial;
+        // Text array style tabs that setTabVisibility (Frm_Insert.5.cs) shows and hides.
+        private TabControl tabControl1;
+        private TabPage pa_Landr1;
+        private TabPage pa_Landr2;
+        private TabControl tbc_TextArrayStyle;
 
         /// <summary>
         /// Designer container for components that need disposal. It stays null unless

@@ -215,7 +215,7 @@ namespace Tests.ShapesEditorDll
             Bitmap grey = ConverterImage.MakeGrayscale(bmp);
             Color red = grey.GetPixel(0, 0);
             Assert.True(red.R == red.G && red.G == red.B);
-            Bitmap bw = ConverterImage.ConvertToBitonal(grey, 128);
+            Bitmap bw = ConverterImage.ConvertToBitonal(grey, 500);
             Assert.Equal(new byte[] { 0, 0, 255 }, new[] { bw.GetPixel(0, 0).R, bw.GetPixel(1, 0).R, bw.GetPixel(2, 0).R });
         }
 

@@ -14,7 +14,13 @@ namespace PODProccess.Controllers
         RSST,
         RQIL,
         RQPP,
-        RQSP
+        RQSP,
+        // Replies the printer program sends: ink level to RQIL, printed pages to RQPP, speed to
+        // RQSP; NEWPODSENDFILE asks the sender for the next data once a page has printed.
+        RYIL,
+        RYPP,
+        RYSP,
+        NEWPODSENDFILE
     }
     public abstract class PODListener
     {

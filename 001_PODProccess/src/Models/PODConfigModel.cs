@@ -10,14 +10,28 @@ namespace PODProccess.Models
     {
         TCP_IP,
         UDP,
-        BarcodeReader
+        BarcodeReader,
+        /// <summary>
+        /// Data posted by a web service; no listener in this library serves it.
+        /// </summary>
+        WebAPI,
+        // Names the printer program uses for the same connections: TCP is the TCP listener,
+        // TEXTFIELD the text box a barcode reader types into.
+        TCP = TCP_IP,
+        TEXTFIELD = BarcodeReader
     }
 
     public enum PODMode
     {
         PrintAll,
         PrintLast,
-        PrintLastRepeat
+        PrintLastRepeat,
+        // Names the printer program uses: Mixed queues every message (print all), Replace keeps
+        // only the newest and refreshes the page at once (print last), OnlyOne keeps only the
+        // newest and lets the current page repeat until it is refreshed (print last, repeat).
+        Mixed = PrintAll,
+        Replace = PrintLast,
+        OnlyOne = PrintLastRepeat
     }
 
     public enum SplitCharacter

@@ -211,6 +211,9 @@ namespace Printer.Controller.Common
                     break;
                 default:break;
             }
+            // The code asks for a few keys in two spellings of case (textmargin and Textmargin).
+            if (_MyResourceManager != null)
+                _MyResourceManager.IgnoreCase = true;
         }
         #endregion
     }

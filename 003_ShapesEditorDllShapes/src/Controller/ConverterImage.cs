@@ -38,8 +38,8 @@ namespace ShapesEditorDll.Controller
         }
 
         /// <summary>
-        /// A new 1-bit copy of original: a pixel whose brightness (0-255, red + green + blue over
-        /// 3) is below threshold turns black, any other pixel white. Transparent pixels count as
+        /// A new 1-bit copy of original: a pixel whose brightness (0-765, red + green + blue) is
+        /// not above threshold turns black, any other pixel white. Transparent pixels count as
         /// white.
         /// </summary>
         public static Bitmap ConvertToBitonal(Bitmap original, int threshold)
@@ -73,8 +73,8 @@ namespace ShapesEditorDll.Controller
                 for (int x = 0; x < width; x++)
                 {
                     int i = y * sourceStride + x * 4;
-                    int brightness = (sourceBuffer[i] + sourceBuffer[i + 1] + sourceBuffer[i + 2]) / 3;
-                    bool black = sourceBuffer[i + 3] != 0 && brightness < threshold;
+                    int brightness = sourceBuffer[i] + sourceBuffer[i + 1] + sourceBuffer[i + 2];
+                    bool black = sourceBuffer[i + 3] != 0 && brightness <= threshold;
                     // In the default 1-bit palette index 1 is white.
                     if (!black)
                         destinationBuffer[y * destinationStride + (x >> 3)] |= (byte)(0x80 >> (x & 7));

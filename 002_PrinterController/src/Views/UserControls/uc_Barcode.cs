@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ShapesEditorDll;
 using ShapesEditorDll.Shapes;
-using PODProccess.KindOfCode;
 
 namespace Printer.Controller.Views.UserControls
 {

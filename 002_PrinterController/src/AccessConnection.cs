@@ -1,0 +1,174 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Data.OleDb;
+using System.IO;
+
+namespace Printer.Controller
+{
+    /// <summary>
+    /// Access database file (.accdb / .mdb) read through the ACE OLE DB provider, like
+    /// XLSConnection reads spreadsheets. Its user tables are the sheets the user can choose.
+    /// </summary>
+    public class AccessConnection : BaseConnectionAbstract
+    {
+        public AccessConnection(string Path)
+        {
+            ConnectionString = Path;
+            Connectiontype = ConnectionType.AccessFile;
+        }
+
+        private string OleDbString()
+        {
+            return string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Persist Security Info=False;", ConnectionString);
+        }
+
+        public override string GetConnectionString()
+        {
+            return ConnectionString;
+        }
+
+        public override ConnectionType GetConnectionType()
+        {
+            return ConnectionType.AccessFile;
+        }
+
+        public override void SetDataSource(string source)
+        {
+            ConnectionString = source;
+        }
+
+        public override void SetDataConnectionType(ConnectionType type)
+        {
+            Connectiontype = type;
+        }
+
+        public override string GetExtensionConnection()
+        {
+            return @"Microsoft Access File (*.accdb)|*.accdb|Microsoft Access 2000-2003 File (*.mdb)|*.mdb";
+        }
+
+        public override bool ConnectToDB()
+        {
+            if (!File.Exists(ConnectionString))
+            {
+                Connectionstate = ConnectionState.Broken;
+                return false;
+            }
+            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
+            {
+                connection.Open();
+                // Column 2 of the Tables schema rowset is TABLE_NAME; only rows of TABLE_TYPE
+                // "TABLE" (user tables) are kept.
+                DataTable schema = connection.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
+                ListDataTable = new List<string>();
+                for (int i = 0; i < schema.Rows.Count; i++)
+                {
+                    ListDataTable.Add(schema.Rows[i][2].ToString());
+                }
+                connection.Close();
+            }
+            Connectionstate = ConnectionState.Open;
+            return true;
+        }
+
+        public override DataTable GetDataTableItems(string tbName = "")
+        {
+            TableName = tbName;
+            if (Connectionstate == ConnectionState.Broken)
+            {
+                return null;
+            }
+            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
+            {
+                // A table name cannot be a parameter; removing ']' keeps it inside the brackets.
+                string strSql = string.Format("Select * From [{0}]", (tbName ?? "").Replace("]", string.Empty));
+                connection.Open();
+                using (OleDbDataAdapter adapter = new OleDbDataAdapter(strSql, connection))
+                {
+                    TableData = new DataTable();
+                    adapter.Fill(0, 200000, TableData);
+                }
+                connection.Close();
+            }
+            TotalPage = TableData.Rows.Count;
+            ListColumn.Clear();
+            foreach (DataColumn column in TableData.Columns)
+            {
+                ListColumn.Add(column.Caption);
+            }
+            return TableData;
+        }
+
+        public override DataTable GetData(int page = 0)
+        {
+            if (Connectionstate == ConnectionState.Broken)
+            {
+                return null;
+            }
+            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
+            {
+                string strSql = string.Format("Select * From [{0}]", (TableName ?? "").Replace("]", string.Empty));
+                connection.Open();
+                CurrentPage = page;
+                Min = CurrentPage * PageNumber;
+                Max = Min + PageNumber;
+                using (OleDbDataAdapter adapter = new OleDbDataAdapter(strSql, connection))
+                {
+                    TableData = new DataTable();
+                    adapter.Fill(Min, PageNumber, TableData);
+                }
+                connection.Close();
+            }
+            TotalPage = TableData.Rows.Count;
+            ListColumn.Clear();
+            foreach (DataColumn column in TableData.Columns)
+            {
+                ListColumn.Add(column.Caption);
+            }
+            return TableData;
+        }
+
+        public override DataTable GetFirstRecord()
+        {
+            if (Connectionstate == ConnectionState.Broken)
+            {
+                return null;
+            }
+            DataTable first = new DataTable();
+            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
+            {
+                string strSql = string.Format("Select * From [{0}]", (TableName ?? "").Replace("]", string.Empty));
+                connection.Open();
+                using (OleDbDataAdapter adapter = new OleDbDataAdapter(strSql, connection))
+                {
+                    adapter.Fill(0, 1, first);
+                }
+                connection.Close();
+            }
+            return first;
+        }
+
+        public override bool Get_RowCount(string tbName = "")
+        {
+            if (!ConnectToDB())
+            {
+                return false;
+            }
+            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
+            {
+                connection.Open();
+                foreach (string table in ListDataTable)
+                {
+                    using (OleDbCommand command = new OleDbCommand(string.Format("Select count(*) From [{0}]", table.Replace("]", string.Empty)), connection))
+                    {
+                        if (System.Convert.ToInt64(command.ExecuteScalar()) > 200000)
+                        {
+                            return false;
+                        }
+                    }
+                }
+            }
+            return true;
+        }
+    }
+}
