@@ -27,7 +27,7 @@ namespace LibUsbDotNet
     /// image data of one page: USB.SendCommandByte writes a whole page in one Write call and then
     /// polls the status.
     /// </summary>
-    internal sealed class StandInPrinter
+    public sealed class StandInPrinter
     {
         internal const int VendorId = 0x0104;
         internal const int ProductId = 0x1020;
@@ -59,9 +59,17 @@ namespace LibUsbDotNet
         private const int LongestFrame = 1024;
 
         private static readonly object mLogLock = new object();
-        private static readonly Lazy<List<StandInPrinter>> mBus = new Lazy<List<StandInPrinter>>(PlugIn);
-        private static readonly string mLogPath = LogPath();
-        private static readonly int mPageTime = PageTime();
+        private static Lazy<List<StandInPrinter>> mBus = new Lazy<List<StandInPrinter>>(PlugIn);
+        private static string mLogPath = LogPath();
+        private static int mPageTime = PageTime();
+
+        /// <summary>Plugs the printers in anew, as the environment variables now say (for tests).</summary>
+        public static void Replug()
+        {
+            mBus = new Lazy<List<StandInPrinter>>(PlugIn);
+            mLogPath = LogPath();
+            mPageTime = PageTime();
+        }
 
         private readonly object mSync = new object();
         private readonly Queue<Page> mPages = new Queue<Page>();
