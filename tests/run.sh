@@ -4,10 +4,12 @@ set -o pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build PrinterController.sln -c Debug -nologo -v q || exit 1
-runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48"
 out=$(mktemp)
 cd tests/bin/Debug/net48
-xvfb-run -a mono "$runner" Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$out"
+# The runner is run from beside the program, so that Application.StartupPath holds its data files.
+cp "$runner"/xunit.console.exe "$runner"/xunit.console.exe.config "$runner"/xunit.runner.*.dll .
+xvfb-run -a mono xunit.console.exe Tests.dll -noshadow -parallel none "$@" 2>&1 | tee "$out"
 rc=${PIPESTATUS[0]}
 line=$(grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" "$out" | tail -1)
 total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')

@@ -122,6 +122,13 @@ namespace Printer.Controller
 			// The barcode's data is written into the XML object's TBarcodeObject, which therefore
 			// must already exist.
 			bcObject.SaveTbarcodeToMLGFile(xmlObject.TBarcodeObject);
+			// A barcode shape has no text font of its own: its barcode's font is the one saved.
+			if (IsBarcodeShape)
+			{
+				xmlObject.FontFamilyName = bcObject.FontName;
+				xmlObject.FontSize = bcObject.FontHeight;
+				xmlObject.FontStyle = System.Drawing.FontStyle.Regular.ToString();
+			}
 		}
 
 	}

@@ -105,7 +105,10 @@ namespace Printer.Controller
             {
                 using (DbConnection connection = Open())
                 {
-                    DataTable schema = connection.GetSchema("Tables");
+                    // MySQL lists the tables of every database it may see; its second restriction
+                    // keeps those of the chosen one.
+                    string[] restrictions = Connectiontype == ConnectionType.MySQL && connection.Database != "" ? new[] { null, connection.Database, null, null } : null;
+                    DataTable schema = connection.GetSchema("Tables", restrictions);
                     ListDataTable = new List<string>();
                     foreach (DataRow row in schema.Rows)
                     {

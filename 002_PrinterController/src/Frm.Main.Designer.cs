@@ -870,6 +870,7 @@ namespace Printer.Controller
             this.txtS_Y.Font = new System.Drawing.Font("Arial", 14F);
             this.txtS_Y.ForeColor = System.Drawing.Color.Black;
             this.txtS_Y.Location = new System.Drawing.Point(250, 50);
+            this.txtS_Y.Maximum = new decimal(new int[] { 10000, 0, 0, 0});
             this.txtS_Y.Minimum = new decimal(new int[] {
             10000,
             0,
@@ -901,7 +902,7 @@ namespace Printer.Controller
             this.txtS_H.ForeColor = System.Drawing.Color.Black;
             this.txtS_H.Location = new System.Drawing.Point(669, 50);
             this.txtS_H.Maximum = new decimal(new int[] {
-            10,
+            10000,
             0,
             0,
             0});
@@ -930,6 +931,7 @@ namespace Printer.Controller
             this.txtS_W.Font = new System.Drawing.Font("Arial", 14F);
             this.txtS_W.ForeColor = System.Drawing.Color.Black;
             this.txtS_W.Location = new System.Drawing.Point(458, 50);
+            this.txtS_W.Maximum = new decimal(new int[] { 10000, 0, 0, 0});
             this.txtS_W.Name = "txtS_W";
             this.txtS_W.Size = new System.Drawing.Size(119, 29);
             this.txtS_W.TabIndex = 22;

@@ -44,14 +44,14 @@ namespace Printer.Controller
         /// </summary>
         private void btnI_Delete_Click(object sender, EventArgs e)
         {
-            SendKeys.Send("{Delete}");
+            EditKey(Keys.Delete);
         }
         /// <summary>
         /// Depcription: action for Button Cut Object
         /// </summary>
         private void btnI_Cut_Click(object sender, EventArgs e)
         {
-            SendKeys.Send("^(x)");
+            EditKey(Keys.Control | Keys.X);
         }
         /// <summary>
         /// Depcription: action for Button Copy Object
@@ -59,14 +59,14 @@ namespace Printer.Controller
         private void btnI_Copy_Click(object sender, EventArgs e)
         {
 
-            SendKeys.Send("^(c)");
+            EditKey(Keys.Control | Keys.C);
         }
         /// <summary>
         /// Depcription: action for Button Paste Object
         /// </summary>
         private void btnI_Paste_Click(object sender, EventArgs e)
         {
-            SendKeys.Send("^(v)");
+            EditKey(Keys.Control | Keys.V);
         }
         /// <summary>
         /// Depcription: action for Button About Us
@@ -260,6 +260,7 @@ namespace Printer.Controller
         {
             frm_NewTemplate frm = new frm_NewTemplate(this, "Edit");
             frm.ShowDialog(this);
+            frm.Dispose();
             // The template form signals through a shared flag that the ruler must be cleared; the
             // flag is reset here so the next dialog starts clean.
             if (ShareValues.clear_ruler == true)
@@ -275,6 +276,7 @@ namespace Printer.Controller
         {
             frm_NewTemplate frm = new frm_NewTemplate(this, "New");
             frm.ShowDialog(this);
+            frm.Dispose();
             if (ShareValues.clear_ruler == true)
             {
                 Clear_Ruler();
@@ -441,18 +443,18 @@ namespace Printer.Controller
             contextMenuStrip1.Font = new Font(contextMenuStrip1.Font, FontStyle.Regular);
             ToolStripMenuItem item = new ToolStripMenuItem(Purge);
             item.Margin = new Padding(3, 10, 3, 5);
-            item.Image = Image.FromFile(Application.StartupPath + @"\Image\CheckNozzle64x64_tran.png");
+            item.Image = Image.FromStream(File.OpenRead(Application.StartupPath + @"\Image\CheckNozzle64x64_tran.png"));
             ToolStripMenuItem item2 = new ToolStripMenuItem(Ink_Cost);
-            item2.Image = Image.FromFile(Application.StartupPath + @"\Image\Calculator.png");
+            item2.Image = Image.FromStream(File.OpenRead(Application.StartupPath + @"\Image\Calculator.png"));
             item2.Margin = new Padding(3, 5, 3, 5);
             ToolStripMenuItem item3 = new ToolStripMenuItem(Event_Log);
-            item3.Image = Image.FromFile(Application.StartupPath + @"\Image\History.png");
+            item3.Image = Image.FromStream(File.OpenRead(Application.StartupPath + @"\Image\History.png"));
             item3.Margin = new Padding(3, 5, 3, 5);
             ToolStripMenuItem item4 = new ToolStripMenuItem(Convert_Logo);
-            item4.Image = Image.FromFile(Application.StartupPath + @"\Image\ConvertLogo.png");
+            item4.Image = Image.FromStream(File.OpenRead(Application.StartupPath + @"\Image\ConvertLogo.png"));
             item4.Margin = new Padding(3, 5, 3, 5);
             ToolStripMenuItem item5 = new ToolStripMenuItem(Language);
-            item5.Image = Image.FromFile(Application.StartupPath + @"\Image\Language.png");
+            item5.Image = Image.FromStream(File.OpenRead(Application.StartupPath + @"\Image\Language.png"));
             item5.Margin = new Padding(3, 5, 3, 5);
             if (!contextMenuStrip1.Items.Contains(item))
                 contextMenuStrip1.Items.Add(item);

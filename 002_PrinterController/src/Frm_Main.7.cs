@@ -429,17 +429,15 @@ namespace Printer.Controller
                         else if (shapeName == "SER")
                         {
                             int start = 1, end = 1, step = 1;
-                            if (element.SerialNumber != null)
+                            // Start, end and step are read back from a number list that holds more
+                            // than one value; letters, or a single value, keep the saved ones.
+                            if (element.SerialNumber != null && element.NumberTypeSerial && element.Repeat < element.SerialNumber.Length)
                             {
                                 start = int.Parse(element.SerialNumber[0]);
                                 end = int.Parse(element.SerialNumber[element.SerialNumber.Length - 1]);
                                 // The step is the gap between the first value and the one Repeat
                                 // places later, e.g. values 5,5,7,7 with Repeat 2 give 7 - 5 = 2.
-                                // Repeat must be below the array length or the index throws.
                                 step = int.Parse(element.SerialNumber[element.Repeat]) - int.Parse(element.SerialNumber[0]);
-                                // The array is cleared so the serial below is rebuilt from start,
-                                // end and step rather than from the stored list.
-                                element.SerialNumber = null;
                             }
                             else
                             {
@@ -465,9 +463,10 @@ namespace Printer.Controller
                                                                             element.NumberTypeSerial, element.SpaceMinimumLength,
                                                                             element.LeadingAdd, element.AddZero, element.Repeat, element.Start, element.End,
                                                                             element.Step);
+                            // The code letter (L, Q, D, P) is the first letter of the saved kind.
                             AddShape(new BarcodeShape(new Point(element.LocationX, element.LocationY),
                                 barCode, new Size(element.BoundWidth, element.BoundHeight),
-                                element.BarcodeName, serial, element.Angle));
+                                element.TypeShape[0], serial, element.Angle));
                         }
                         else if (shapeName == "SHI")
                         {
@@ -478,7 +477,7 @@ namespace Printer.Controller
 
                             AddShape(new ShiftCodeShape(new Point(element.LocationX, element.LocationY),
                                        new Size(element.BoundWidth, element.BoundHeight), new Font(element.FontFamilyName, (float)element.FontSize, fs),
-                                       shiftCode));
+                                       shiftCode) { Angle = element.Angle });
                         }
                         else if (shapeName == "POD")
                         {

@@ -21,7 +21,8 @@ namespace Printer.Controller
             if (sender == null)
                 return;
 
-            string[] stringData = (string[])sender;
+            // The listener leaves the package's start and end bytes on the first and last fields.
+            string[] stringData = Array.ConvertAll((string[])sender, field => field.Trim((char)_PODConfig.StartPackage, (char)_PODConfig.EndPackage));
             if (stringData.Length == 0)
                 return;
 
@@ -29,6 +30,8 @@ namespace Printer.Controller
             // whatever the mode.
             PODReceiveCount++;
 
+            // The print job takes the data from another thread.
+            lock (_ListPODData)
             switch (_PODConfig.PrintMode)
             {
                 // Mixed mode queues every message after the ones already waiting.
@@ -154,7 +157,8 @@ namespace Printer.Controller
         {
             // Pending POD data is dropped before stopping so nothing queued is printed after the
             // stop.
-            _ListPODData.Clear();
+            lock (_ListPODData)
+                _ListPODData.Clear();
             if (InvokeRequired)
             {
                 Action action = () =>

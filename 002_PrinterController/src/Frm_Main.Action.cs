@@ -455,8 +455,8 @@ namespace Printer.Controller
                 this.Icon = pnIcon;
             }
 
-            // When login is not enabled, the login and user-management buttons are hidden. Those
-            // are the only two changes made in that case.
+            // When login is not enabled, the log-out button is hidden; anyone manages the users
+            // then (as anyone edits templates), which is how the first accounts are made.
             if (Properties.Settings.Default.isLogin)
             {
                 ShowControl(Printer.Controller.Common.ShareValues.Group);
@@ -466,8 +466,6 @@ namespace Printer.Controller
             else
             {
                 this.btn_Login_.Visible = false;
-                // Unlike InitEvents, this line has no null check on btnUserManage_.
-                this.btnUserManage_.Visible=false;
             }
 
             // The last printed page index is restored from a plain-text file. When the file is

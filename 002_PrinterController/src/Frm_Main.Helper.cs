@@ -187,6 +187,15 @@ namespace Printer.Controller
             }
         }
         /// <summary>
+        /// The Delete, Cut, Copy and Paste buttons run their shortcut here directly (SendKeys
+        /// does not reach ProcessCmdKey under mono).
+        /// </summary>
+        private void EditKey(Keys keyData)
+        {
+            Message msg = Message.Create(Handle, WM_KEYDOWN, IntPtr.Zero, IntPtr.Zero);
+            ProcessCmdKey(ref msg, keyData);
+        }
+        /// <summary>
         /// HOT KEY
         /// </summary>
         /// <param name="msg"></param>
@@ -217,6 +226,10 @@ namespace Printer.Controller
                                     // up when pasting.
                                     copySelectedShapes = picBox_Template.SelectedShapes;
                                     isCopy = false;
+                                    // A cut shape leaves the canvas until it is pasted.
+                                    foreach (Shape cut in copySelectedShapes)
+                                        picBox_Template.DeleteShape(cut);
+                                    picBox_Template.Invalidate();
                                 }
                                 break;
                             }

@@ -598,6 +598,7 @@ namespace Printer.Controller
                             // switches to the paused state either way.
                             USB.SendCommand("1R2\0", 0x0080);
                             USB.Status = PrinterStatus.Pause;
+                            lbl_Status.Text = Program.interfaceLanguage.updateString(USB.Status.ToString());
                             isPaused = true;
                             EnableTab(mtTabI_Control_, false);
                             groupBox1.Enabled = true;
@@ -623,6 +624,7 @@ namespace Printer.Controller
                                     initTimer();
                                     Caculate_Speed(2);
                                     USB.Status = PrinterStatus.Printing;
+                                    lbl_Status.Text = Program.interfaceLanguage.updateString(USB.Status.ToString());
                                     isPaused = false;
                                     isChangeResolution = false;
                                     USB.Refresh = true;
@@ -716,7 +718,7 @@ namespace Printer.Controller
         #endregion
         #region [TOOLBAR_TOOLS]
         /// <summary>
-        /// Two output names are built from the same timestamp pattern. path_Out ends in "_0.tif"
+        /// Two output names are built from one timestamp. path_Out ends in "_0.tif"
         /// and goes to the converter form, while path_Out1 ends in "_.tif" and goes to the
         /// processing form. The processing dialog is modal, so it finishes before conversion
         /// starts.
@@ -727,8 +729,9 @@ namespace Printer.Controller
             fbd.Description = "Select folder to RIP output Tiff file";
             if (fbd.ShowDialog(this) == DialogResult.OK)
             {
-                string path_Out = fbd.SelectedPath + "\\" + String.Format("{0:yyMddhhmmss}", DateTime.Now) + "_0.tif";
-                string path_Out1 = fbd.SelectedPath + "\\" + String.Format("{0:yyMddhhmmss}", DateTime.Now) + "_" + ".tif";
+                string stamp = String.Format("{0:yyMddhhmmss}", DateTime.Now);
+                string path_Out = fbd.SelectedPath + "\\" + stamp + "_0.tif";
+                string path_Out1 = fbd.SelectedPath + "\\" + stamp + "_" + ".tif";
                 f = new frm_Processing(this, path_Out1);
                 f.ShowDialog(this);
                 fbd.Dispose();
@@ -751,8 +754,9 @@ namespace Printer.Controller
                 openFiledialog.Filter = "Design Template files (*.mlg)|*.mlg";
                 if (openFiledialog.ShowDialog() == DialogResult.OK)
                 {
-                    OpenTemplate(openFiledialog.FileName);
+                    // Written first: a failed open points PathFile.dat at the empty template.
                     File.WriteAllText(Application.StartupPath + "\\PathFile.dat", openFiledialog.FileName);
+                    OpenTemplate(openFiledialog.FileName);
                 }
                 openFiledialog.Dispose();
                 Flag_Save = false;

@@ -191,10 +191,11 @@ namespace Printer.Controller
 
                     image_Model.VariableImage.FieldName = image_Model.InsertForm.cbb_VariableImage.Text;
 
-                        // The preview uses the first data row only: folder + "\" + that row's
-                        // value in the chosen column, e.g. "C:\img" and "a.png" give
-                        // "C:\img\a.png". With an empty table, Rows[0] throws.
-                        string fullpath = image_Model.VariableImage.ImageFolder + "\\" + dataTable.Rows[0][image_Model.VariableImage.FieldName].ToString();
+                        // The preview uses the first data row only: the folder joined with that
+                        // row's value in the chosen column, e.g. "C:\img" and "a.png" give
+                        // "C:\img\a.png" (an absolute value stands alone). With an empty table,
+                        // Rows[0] throws.
+                        string fullpath = Path.Combine(image_Model.VariableImage.ImageFolder, dataTable.Rows[0][image_Model.VariableImage.FieldName].ToString());
                         if (File.Exists (fullpath))
                         {
                             image_Model.InsertForm.formMain.DrawImage(image_Model.LocalShape, fullpath, image_Model.VariableImage
@@ -235,7 +236,7 @@ namespace Printer.Controller
                         image_Model.ShapeDrawn.Threshold = (int)image_Model.InsertForm.nud_Threshold.Value;
                         // Same path rule as the new-shape case: the folder joined with the first
                         // row's value in the chosen field.
-                        image_Model.ShapeDrawn.FilePath = image_Model.VariableImage.ImageFolder + "\\" + dataTable.Rows[0][image_Model.VariableImage.FieldName].ToString();
+                        image_Model.ShapeDrawn.FilePath = Path.Combine(image_Model.VariableImage.ImageFolder, dataTable.Rows[0][image_Model.VariableImage.FieldName].ToString());
                         image_model.InsertForm.formMain.field_count = dataTable.Rows.Count;
                     }
                     else

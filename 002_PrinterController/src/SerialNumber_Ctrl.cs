@@ -334,6 +334,9 @@ namespace Printer.Controller
             LoadControls(serial_Model);
             serial_Model.Load_Font.AddSystemFontCb(serial_Model.InsertForm.cbb_FontSerial);
             serial_Model.InsertForm.cbb_FontSerial.Text = "Arial";
+            // Without Arial installed, the font that stands in for it (SaveShape reads SelectedItem).
+            if (serial_Model.InsertForm.cbb_FontSerial.SelectedIndex < 0)
+                serial_Model.InsertForm.cbb_FontSerial.Text = new FontFamily("Arial").Name;
         }
 
         /// <summary>

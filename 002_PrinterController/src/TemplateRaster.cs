@@ -10,8 +10,9 @@ namespace Printer.Controller
     /// Renders the template's shapes into one print image, the way frm_CaculateInk_v2 does for
     /// the ink estimate: the shapes are drawn with RIPImage at printer pixels (a screen pixel at
     /// 96 dpi is dpi / 96 printer pixels), each rotated about its centre, with their bounds taken
-    /// back to zoom 1 while drawing. The image is as wide as the template and as high as the print
-    /// head (150 dots at 300 dpi, 300 at 600 dpi), on a white ground.
+    /// back to zoom 1 while drawing, then made black and white (ConvertToBitonal at 500, as the RIP).
+    /// The image is as wide as the template and as high as the print head (150 dots at 300 dpi,
+    /// 300 at 600 dpi), on a white ground.
     /// </summary>
     static class TemplateRaster
     {
@@ -31,10 +32,10 @@ namespace Printer.Controller
         public static Bitmap Render(IEnumerable<Shape> shapes, int templateWidth, int dpi, DataRow row, int count)
         {
             int width = System.Math.Max(1, templateWidth * dpi / 96);
-            Bitmap bitmap = new Bitmap(width, HeadHeight(dpi));
-            bitmap.SetResolution(dpi, dpi);
-            using (Graphics graphics = Graphics.FromImage(bitmap))
+            using (Bitmap bitmap = new Bitmap(width, HeadHeight(dpi)))
             {
+                bitmap.SetResolution(dpi, dpi);
+                Graphics graphics = Graphics.FromImage(bitmap);
                 graphics.Clear(Color.White);
                 graphics.SmoothingMode = SmoothingMode.AntiAlias;
                 Matrix normal = graphics.Transform;
@@ -60,8 +61,9 @@ namespace Printer.Controller
                         graphics.Transform = normal;
                     }
                 }
+                graphics.Dispose();
+                return ConverterImage.ConvertToBitonal(bitmap, 500);
             }
-            return bitmap;
         }
     }
 }

@@ -196,9 +196,9 @@ namespace Printer.Controller
                     TabControl_Insert.TabPages[1].Enabled = false;
                     this.Text = "POD";
                     ucPOD1.formParent = this;
-                    // A new POD element starts from these fixed defaults: location (5,5), the name
+                    // A new POD element starts at the clicked point with these defaults: the name
                     // "POD 1", Arial 10 and a 15x15 size.
-                    ucPOD1.SelectedPODShape = new PODShape(new Point(5, 5), "POD 1", new Font("Arial", 10f), new StringFormat(), new Size(15, 15));
+                    ucPOD1.SelectedPODShape = new PODShape(frmMain.picBox_Template.PointToClient(localMouse), "POD 1", new Font("Arial", 10f), new StringFormat(), new Size(15, 15));
                     ucPOD1.SetControl(barcode_Ctrl, barcode_Model);
                     // Load_Default runs after SetControl, so the barcode controls already belong
                     // to the POD control when their defaults are applied.

@@ -292,7 +292,8 @@ namespace Printer.Controller
         {
             try
             {
-                frm_ConnectDatabase connectDatabaseForm = new frm_ConnectDatabase(this);
+                // Disposed after use: an undisposed dialog's finalizer can bring mono down.
+                using (frm_ConnectDatabase connectDatabaseForm = new frm_ConnectDatabase(this))
                 if (connectDatabaseForm.ShowDialog() == DialogResult.OK)
                 {
                     BaseConnectionAbstract connObject = connectDatabaseForm.connectionObject;
@@ -361,7 +362,7 @@ namespace Printer.Controller
                 // found as folder plus file name.
                 if (lsv_ImageList.SelectedItems.Count == 1)
                 {
-                    pbx_Source.Image = System.Drawing.Image.FromFile(txt_FolderPath.Text + "\\" + lsv_ImageList.SelectedItems[0].SubItems[1].Text);
+                    pbx_Source.Image = System.Drawing.Image.FromFile(Path.Combine(txt_FolderPath.Text, lsv_ImageList.SelectedItems[0].SubItems[1].Text));
 
                     pbx_ConvertedImage.Image = ConverterImage.ConvertToBitonal((Bitmap)pbx_Source.Image, (int)nud_Threshold.Value);
                 }

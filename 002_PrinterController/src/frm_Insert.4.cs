@@ -192,10 +192,9 @@ namespace Printer.Controller
             // their current images.
             if (lsv_ImageList.SelectedItems.Count == 1)
             {
-                // The file name comes from the item's second column and is appended to the folder
-                // box with a backslash. Image.FromFile keeps the file open while the image is
-                // alive.
-                pbx_Source.Image = Image.FromFile(txt_FolderPath.Text + @"\" + lsv_ImageList.SelectedItems[0].SubItems[1].Text);
+                // The file name comes from the item's second column and is joined to the folder
+                // box. Image.FromFile keeps the file open while the image is alive.
+                pbx_Source.Image = Image.FromFile(System.IO.Path.Combine(txt_FolderPath.Text, lsv_ImageList.SelectedItems[0].SubItems[1].Text));
                 // The black-and-white preview is built from the newly loaded source using the
                 // current threshold.
                 pbx_ConvertedImage.Image =

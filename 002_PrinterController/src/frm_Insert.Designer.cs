@@ -405,6 +405,8 @@ namespace Printer.Controller {
                     System.Windows.Forms.MessageBox.Show(Program.interfaceLanguage.updateString("InvalidBarcode"));
                     return;
                 }
+                // An empty text places nothing: the box takes the focus, the dialog stays open.
+                if (rich_TextContent.Text == string.Empty) { rich_TextContent.Focus(); return; }
                 staticText_Ctrl.SaveShape(staticText_Model, barcode_Model);
                 this.Close();
             }
@@ -539,6 +541,7 @@ namespace Printer.Controller {
             var frm = new FrmF1_DateTimeFormat(this, selectedText);
             frm.Location = new System.Drawing.Point(Location.X + 50, Location.Y + 50);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void btn_Serial_Click(object sender, System.EventArgs e)
@@ -547,6 +550,7 @@ namespace Printer.Controller {
             var frm = new Views.frm_AddCounter(this,selectedText);
             frm.Location = new System.Drawing.Point(Location.X + 50, Location.Y + 50);
             frm.ShowDialog(this);
+            frm.Dispose();
         }
 
         private void btn_OKField_Click(object sender, EventArgs e)

@@ -862,7 +862,6 @@ namespace Printer.Controller
             this.nud_EndValue.Maximum = new decimal(new int[] { 2000000000, 0, 0, 0});
             this.nud_EndValue.Name = "nud_EndValue";
             this.nud_EndValue.Size = new System.Drawing.Size(107, 26);
-            this.nud_EndValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nud_EndValue.Value = new decimal(new int[] { 999, 0, 0, 0});
             ((System.ComponentModel.ISupportInitialize)(this.nud_EndValue)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nud_Repeat)).BeginInit();
@@ -873,7 +872,6 @@ namespace Printer.Controller
             this.nud_Repeat.Minimum = new decimal(new int[] { 1, 0, 0, 0});
             this.nud_Repeat.Name = "nud_Repeat";
             this.nud_Repeat.Size = new System.Drawing.Size(77, 26);
-            this.nud_Repeat.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nud_Repeat.Value = new decimal(new int[] { 1, 0, 0, 0});
             ((System.ComponentModel.ISupportInitialize)(this.nud_Repeat)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nud_Step)).BeginInit();
@@ -884,7 +882,6 @@ namespace Printer.Controller
             this.nud_Step.Minimum = new decimal(new int[] { 1, 0, 0, 0});
             this.nud_Step.Name = "nud_Step";
             this.nud_Step.Size = new System.Drawing.Size(107, 26);
-            this.nud_Step.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.nud_Step.Value = new decimal(new int[] { 1, 0, 0, 0});
             ((System.ComponentModel.ISupportInitialize)(this.nud_Step)).EndInit();
             this.rbt_TailingSpace.AutoSize = true;

@@ -351,6 +351,7 @@ namespace Printer.Controller
             // This must run first: every designer field above is null until this call creates and
             // lays out the controls.
             InitializeComponent();
+            InitEvents();
         }
 
         #endregion Constructors

@@ -221,8 +221,8 @@ namespace Printer.Controller
                 WriteLogInformation("EventLog.xml", "Create file " + txt_Name.Text + " successful!", "");              
                ShareValues.useLog = ShareValues.useLog + "- Create new template " + txt_Name.Text + Environment.NewLine; 
                 
-                // The form is hidden rather than closed, so the owner can reuse this instance.
-                Hide();
+                // Setting DialogResult ends ShowDialog (Hide() does not under mono) and hides the form.
+                DialogResult = DialogResult.OK;
             }
             catch (Exception r)
             {
@@ -232,7 +232,7 @@ namespace Printer.Controller
 
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-            this.Hide();
+            this.DialogResult = DialogResult.Cancel;
         }
 
         private void txt_Width_Leave(object sender, EventArgs e)

@@ -143,6 +143,36 @@ namespace ShapesEditorDll.Shapes
             original.Dispose();
         }
         /// <summary>
+        /// Draws the barcode for printing at print resolution within the caller's transform (Draw
+        /// replaces it); with a serial number it carries this print's value, as SerialShape does.
+        /// </summary>
+        public override void RIPImage(Graphics g, System.Data.DataRow dr, int count, float xRatio, float yRatio)
+        {
+            string backupData = Barcode.BarcodeData;
+            double backupResolution = Barcode.Resolution;
+            int backupFontHeight = Barcode.FontHeight;
+            if (IsDynamicShape())
+                Barcode.BarcodeData = Data.Prefix + Data.GetValue(count) + Data.Suffix;
+            Barcode.Resolution = 96 * xRatio;
+            Barcode.FontHeight = (int)(Barcode.FontHeight * xRatio);
+            try
+            {
+                g.DrawImage(Barcode.DrawBitmap((int)(Bounds.Width * xRatio), (int)(Bounds.Height * yRatio)),
+                    new Point((int)(Bounds.Left * xRatio), (int)(Bounds.Top * yRatio)));
+            }
+            catch
+            {
+            }
+            Barcode.BarcodeData = backupData;
+            Barcode.Resolution = backupResolution;
+            Barcode.FontHeight = backupFontHeight;
+        }
+
+        public override bool IsDynamicShape()
+        {
+            return Data != null && Data.SerialNumber != null;
+        }
+        /// <summary>
         /// Regroups BarcodeData into blocks sized by the first word of HumanReadableText. For
         /// example, readable "1234 5678" with data "12345678901" gives "1234 5678 901". Returns
         /// null when there is no readable text or its first word is empty.

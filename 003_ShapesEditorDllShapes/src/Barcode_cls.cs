@@ -499,10 +499,30 @@ namespace ShapesEditorDll.Shapes
         /// <summary>
         /// Draws the code at its own size: ModuleWidth when set, otherwise 2 pixels a module
         /// (4 for matrix codes), with linear bars 60 pixels high, plus quiet zones and text.
+        /// Data the symbology refuses gives the size of its message (Arial 10, as the shapes paint
+        /// it in place of the code), so the element is still placed and shows why.
         /// </summary>
         public Bitmap DrawBitmapDefault()
         {
-            Symbol symbol = Encode();
+            Symbol symbol;
+            try { symbol = Encode(); }
+            catch (Exception ex)
+            {
+                Size size;
+                using (Bitmap one = new Bitmap(1, 1))
+                using (Graphics g = Graphics.FromImage(one))
+                using (Font font = new Font("Arial", 10))
+                    size = Size.Ceiling(g.MeasureString(ex.Message, font));
+                Bitmap message = new Bitmap(size.Width, size.Height);
+                using (Graphics g = Graphics.FromImage(message))
+                using (Font font = new Font("Arial", 10))
+                {
+                    g.Clear(Color.White);
+                    g.DrawString(ex.Message, font, Brushes.Red, 0, 0);
+                }
+                _BoundingRectangle = new Rectangle(Point.Empty, size);
+                return message;
+            }
             double module = ModuleWidth > 0 ? ModulePixels() : (symbol.IsLinear || symbol.RowHeight > 1 ? 2 : 4);
             double left = QuietPixels(QuietZoneLeftSize, module), right = QuietPixels(QuietZoneRightSize, module);
             double top = QuietPixels(QuietZoneTopSize, module), bottom = QuietPixels(QuietZoneBottomSize, module);

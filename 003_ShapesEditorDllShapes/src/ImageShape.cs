@@ -275,9 +275,9 @@ namespace ShapesEditorDll.Shapes
                 if (dr != null)
                 {
                     // The file name comes from the record column FieldName and is joined to
-                    // ImageFolder with a backslash. A name that matches no file falls back to
-                    // FileNotFound.
-                    fullPath = VariableImage.ImageFolder + "\\" + dr[VariableImage.FieldName];
+                    // ImageFolder (an absolute name stands alone). A name that matches no file
+                    // falls back to FileNotFound.
+                    fullPath = Path.Combine(VariableImage.ImageFolder, dr[VariableImage.FieldName].ToString());
                     if (!File.Exists(fullPath))
                     {
                         // FileNotFound must be a Bitmap here, or the cast throws.

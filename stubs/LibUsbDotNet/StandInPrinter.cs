@@ -33,6 +33,7 @@ namespace LibUsbDotNet
         internal const int ProductId = 0x1020;
 
         private const byte StartStop = 0x80;
+        private const byte CheckNozzle = 0x81;
         private const byte Configuration = 0x88;
         private const byte TotalPages = 0x84;
         private const byte AskName = 0x8A;
@@ -186,6 +187,14 @@ namespace LibUsbDotNet
                 case StartStop:
                     StartStopCommand(text);
                     break;
+                case CheckNozzle:
+                    // A purge takes as long as a page; then the printer reports its status again.
+                    ThreadPool.QueueUserWorkItem(delegate
+                    {
+                        Thread.Sleep(mPageTime);
+                        from.Deliver(Message(InkLeft() > 0 ? "A2" : "A3"));
+                    });
+                    break;
                 case InkConsumed:
                     // Nine digits: picolitres used since the last report (smart-card scaling).
                     long used;
@@ -200,7 +209,7 @@ namespace LibUsbDotNet
                 case Configuration:
                 case TotalPages:
                 default:
-                    // Print configuration, page total, nozzle check, station settings: taken
+                    // Print configuration, page total, station settings: taken
                     // without an answer.
                     break;
             }

@@ -70,6 +70,9 @@ namespace PODProccess.Controllers
                         try
                         {
                             int x = stream.Read(bytes, 0, bytes.Length);
+                            // Nothing read: the sender has closed; wait for the next one.
+                            if (x == 0)
+                                throw new System.IO.IOException();
                             data = data + _Encoding.GetString(bytes, 0, x);
                         }
                         catch (Exception)
@@ -79,11 +82,12 @@ namespace PODProccess.Controllers
                             data = "";
                         }
 
-                        //detect end package
-                        if (data.Contains(((char)_EndPackage).ToString()))
+                        //detect end package; packages that arrive together are handled one by one
+                        int end;
+                        while ((end = data.IndexOf((char)_EndPackage)) >= 0)
                         {
-                            ProcessMessage(data);
-                            data = "";
+                            ProcessMessage(data.Substring(0, end + 1));
+                            data = data.Substring(end + 1);
                         }
                     }
                     else

@@ -10,6 +10,8 @@ namespace PODProccess.Controllers
     {
         private UdpClient receivingUdpClient;
         private Thread listenerUDP;
+        // Where the last message came from: replies go back there.
+        private IPEndPoint _Sender;
 
 
         public PODUDPListener()
@@ -83,6 +85,7 @@ namespace PODProccess.Controllers
                     Byte[] receiveBytes = receivingUdpClient.Receive(ref remoteIpEndPoint);
                     if (remoteIpEndPoint.Address.ToString() == _IP)
                     {
+                        _Sender = new IPEndPoint(remoteIpEndPoint.Address, remoteIpEndPoint.Port);
                         ProcessMessage(_Encoding.GetString(receiveBytes));
                     }             
                 }
@@ -144,7 +147,7 @@ namespace PODProccess.Controllers
         {
             try
             {
-                IPEndPoint remoteIpEndPoint = new IPEndPoint(IPAddress.Parse(_IP), _Port);
+                IPEndPoint remoteIpEndPoint = _Sender ?? new IPEndPoint(IPAddress.Parse(_IP), _Port);
                 if (receivingUdpClient != null)
                     receivingUdpClient.Send(data, data.Length, remoteIpEndPoint);
             }

@@ -46,11 +46,14 @@ namespace Printer.Controller.Controllers
 
         public void SaveUserManage()
         {
+            // The file gets encrypted copies, so the users in memory stay plain for the next save.
+            UserManage file = new UserManage();
             for(int i = 0; i < UserManager.ListUser.Count; i++)
             {
-                UserManager.ListUser[i].UserName = EnCryptMD5(UserManager.ListUser[i].UserName, key);
-                UserManager.ListUser[i].Password = EnCryptMD5(UserManager.ListUser[i].Password, key);
-                UserManager.ListUser[i].Group = EnCryptMD5(UserManager.ListUser[i].Group.ToString(), key);
+                file.ListUser.Add(new User());
+                file.ListUser[i].UserName = EnCryptMD5(UserManager.ListUser[i].UserName, key);
+                file.ListUser[i].Password = EnCryptMD5(UserManager.ListUser[i].Password, key);
+                file.ListUser[i].Group = EnCryptMD5(UserManager.ListUser[i].Group.ToString(), key);
             }
             FileStream output = null;
             try
@@ -69,7 +72,7 @@ namespace Printer.Controller.Controllers
 
                 output = File.Create(_SavePath);
                 var s = new XmlSerializer(typeof(UserManage));
-                s.Serialize(output, this);
+                s.Serialize(output, file);
                 output.Flush();
                 output.Close();
                 RaiseLanguageChanged(null, EventArgs.Empty);

@@ -82,6 +82,7 @@ namespace Printer.Controller.Views
 			this.btn_Cancel.Image = Printer.Controller.Properties.Resources.Close1;
 			this.btn_Cancel.Location = new System.Drawing.Point(1038, 12);
 			this.btn_Cancel.Name = "btn_Cancel";
+			this.btn_Cancel.Text = "Cancel"; // the icons are blank placeholders
 			this.btn_Cancel.Size = new System.Drawing.Size(85, 38);
 			this.btn_Cancel.TabIndex = 26;
 			this.btn_Cancel.UseVisualStyleBackColor = false;
@@ -173,6 +174,7 @@ namespace Printer.Controller.Views
 			this.btn_OK.Image = Printer.Controller.Properties.Resources.check;
 			this.btn_OK.Location = new System.Drawing.Point(939, 12);
 			this.btn_OK.Name = "btn_OK";
+			this.btn_OK.Text = "OK";
 			this.btn_OK.Size = new System.Drawing.Size(93, 38);
 			this.btn_OK.TabIndex = 20;
 			this.btn_OK.UseVisualStyleBackColor = false;
@@ -277,7 +279,7 @@ namespace Printer.Controller.Views
 			this.nud_EndValue.Name = "nud_EndValue";
 			this.nud_EndValue.Size = new System.Drawing.Size(107, 26);
 			this.nud_EndValue.TabIndex = 20;
-			this.nud_EndValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.nud_EndValue.TextAlign = System.Windows.Forms.HorizontalAlignment.Left; // mono draws right-aligned digits under the arrows
 			this.nud_EndValue.Value = new decimal(new int[] {
 			999,
 			0,
@@ -316,7 +318,7 @@ namespace Printer.Controller.Views
 			this.nud_Repeat.Name = "nud_Repeat";
 			this.nud_Repeat.Size = new System.Drawing.Size(77, 26);
 			this.nud_Repeat.TabIndex = 19;
-			this.nud_Repeat.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.nud_Repeat.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
 			this.nud_Repeat.Value = new decimal(new int[] {
 			1,
 			0,
@@ -341,7 +343,7 @@ namespace Printer.Controller.Views
 			this.nud_Step.Name = "nud_Step";
 			this.nud_Step.Size = new System.Drawing.Size(107, 26);
 			this.nud_Step.TabIndex = 19;
-			this.nud_Step.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+			this.nud_Step.TextAlign = System.Windows.Forms.HorizontalAlignment.Left;
 			this.nud_Step.Value = new decimal(new int[] {
 			1,
 			0,
@@ -395,7 +397,7 @@ namespace Printer.Controller.Views
 
 		private void btn_Cancel_Click(object sender, EventArgs e)
 		{
-			Dispose();
+			Close(); // Close, not Dispose, ends ShowDialog and re-enables the owner under mono
 		}
 
 		private void btn_OK_Click(object sender, EventArgs e)
@@ -462,7 +464,7 @@ namespace Printer.Controller.Views
                 frmInsert.listStr.ToArray()) + ")";
 				 dataField_Ctrl.rtb_TextChanged(frmInsert.rich_TextContent, frmInsert.regexStr, frmInsert.listStr);
 				frmInsert.rich_TextContent.Update();
-				Dispose();
+				Close();
 				
 			} catch (Exception) {
 				MessageBox.Show(Program.interfaceLanguage.updateString("AddCounterError"));

@@ -120,13 +120,14 @@ namespace Printer.Controller.Views.UserControls {
                     txtCompositeDataValue.Enabled = true;
                 }
             } else if (sender.Equals(cbQuiteZoneUnit)) {
-                // A unit not listed here leaves the margin boxes in whatever state they were
-                // already in.
                 switch ((TBarcodeQuietZoneUnit)cbQuiteZoneUnit.SelectedValue) {
                     case TBarcodeQuietZoneUnit.quNoQuietZone:
                         SetControlsProperties(false);
                         break;
                     case TBarcodeQuietZoneUnit.quMillimeter:
+                    // 003's units have pixels and mils besides the page's names.
+                    case TBarcodeQuietZoneUnit.Pixel:
+                    case TBarcodeQuietZoneUnit.Mils:
                         SetControlsProperties(true);
                         break;
                     case TBarcodeQuietZoneUnit.quModuleWidth:

@@ -52,8 +52,8 @@ namespace Printer.Controller.Views.UserControls
                 // case matches.
                 switch ((TBarcodeType)Enum.Parse(typeof(TBarcodeType), type))
                 {
-                    // Only "_none" and unlisted types leave both the tab control and the general
-                    // panel hidden after hideAll.
+                    // Only "_none" leaves both the tab control and the general panel hidden after
+                    // hideAll.
                     case TBarcodeType._none:
                         break;
                     case TBarcodeType._2_5_interleaved:
@@ -151,6 +151,8 @@ namespace Printer.Controller.Views.UserControls
                     case TBarcodeType._DP_Identcode:
                     case TBarcodeType._Telepen_Alpha:
                     case TBarcodeType._PostNet5:
+                    // 003 lists more linear codes than the page names have: they take the linear page.
+                    default:
                         // Linear types are the only ones whose page gets changeType; the tab text
                         // was set once in initLanguage, so re-adding the same TabPage keeps the
                         // translated caption.
@@ -161,6 +163,9 @@ namespace Printer.Controller.Views.UserControls
                         ucBarcodeGeneralValue1.Visible = true;
                         break;
                     case TBarcodeType._QR:
+                    case TBarcodeType.QRCode_2005:
+                    case TBarcodeType.HIBC_LIC_QRCode:
+                    case TBarcodeType.HIBC_PAS_QRCode:
                         tabControl.TabPages.Add(this.tabQRCode);
                         // The same QR page serves several types; the flag passed to initControls
                         // is true only for "_Micro" and false for the other four.
@@ -199,6 +204,8 @@ namespace Printer.Controller.Views.UserControls
                         ucBarcodeGeneralValue1.Visible = true;
                         break;
                     case TBarcodeType._CODEBLOCKF:
+                    case TBarcodeType.HIBC_LIC_CODABLOCK_F:
+                    case TBarcodeType.HIBC_PAS_CODABLOCK_F:
                     // "_UPNQR" and "_UPNQRR" share the CodaBlockF page, not the QR page.
                     case TBarcodeType._UPNQR:
                     case TBarcodeType._UPNQRR:
@@ -206,6 +213,8 @@ namespace Printer.Controller.Views.UserControls
                         ucBarcodeGeneralValue1.Visible = true;
                         break;
                     case TBarcodeType._DataMatrix:
+                    case TBarcodeType.HIBC_LIC_DataMatrix:
+                    case TBarcodeType.HIBC_PAS_DataMatrix:
                     case TBarcodeType._DataMatrix_Rectangular:
                     case TBarcodeType._DataMatrix_Rectangular_Extended:
                         tabControl.TabPages.Add(this.tabDataMatrix);
@@ -217,6 +226,8 @@ namespace Printer.Controller.Views.UserControls
                     case TBarcodeType._RSS_Expanded:
                     case TBarcodeType._RSS_Limited:
                     case TBarcodeType._RSS14_Stacked:
+                    case TBarcodeType.GS1_DataBar_Stacked_Omni_Directional:
+                    case TBarcodeType.GS1_DataBar_Expanded_Stacked:
                         tabControl.TabPages.Add(this.tabPDF417);
                         ucPDF417Value1.changeType(type);
                         ucBarcodeGeneralValue1.Visible = true;
@@ -224,6 +235,10 @@ namespace Printer.Controller.Views.UserControls
                     case TBarcodeType._PDF417:
                     case TBarcodeType._MicroPDF417:
                     case TBarcodeType._PDF417_Trunc:
+                    case TBarcodeType.HIBC_LIC_PDF417:
+                    case TBarcodeType.HIBC_PAS_PDF417:
+                    case TBarcodeType.HIBC_LIC_MPDF417:
+                    case TBarcodeType.HIBC_PAS_MPDF417:
                         tabControl.TabPages.Add(this.tabPDF417);
                         ucPDF417Value1.changeType(type);
                         ucBarcodeGeneralValue1.Visible = true;
@@ -260,7 +275,7 @@ namespace Printer.Controller.Views.UserControls
             // and Load_Form.
             switch (barcode.TypeOfCode)
             {
-                // For "_none" or an unlisted type only the general options are saved.
+                // For "_none" only the general options are saved.
                 case TBarcodeType._none:
                     break;
                 case TBarcodeType._2_5_interleaved:
@@ -360,11 +375,15 @@ namespace Printer.Controller.Views.UserControls
                 case TBarcodeType._DP_Identcode:
                 case TBarcodeType._Telepen_Alpha:
                 case TBarcodeType._PostNet5:
+                default:
                     // The linear page also takes "_MICROQR", "_CodeOne", "_Code16k" and "_Code49",
                     // as EnableBarcodeProperties does.
                     barcode = ucLinearValue1.Save(barcode);
                     break;
                 case TBarcodeType._QR:
+                case TBarcodeType.QRCode_2005:
+                case TBarcodeType.HIBC_LIC_QRCode:
+                case TBarcodeType.HIBC_PAS_QRCode:
                     barcode = ucQRCodeValue2.Save(barcode);
                     break;
                 case TBarcodeType._RoyalMailRM4SCC:
@@ -383,11 +402,15 @@ namespace Printer.Controller.Views.UserControls
                     barcode = ucAztecCodeValue1.Save(barcode);
                     break;
                 case TBarcodeType._CODEBLOCKF:
+                case TBarcodeType.HIBC_LIC_CODABLOCK_F:
+                case TBarcodeType.HIBC_PAS_CODABLOCK_F:
                 case TBarcodeType._UPNQR:
                 case TBarcodeType._UPNQRR:
                     barcode = ucCODEBLOCKFValue1.Save(barcode);
                     break;
                 case TBarcodeType._DataMatrix:
+                case TBarcodeType.HIBC_LIC_DataMatrix:
+                case TBarcodeType.HIBC_PAS_DataMatrix:
                 case TBarcodeType._DataMatrix_Rectangular:
                 case TBarcodeType._DataMatrix_Rectangular_Extended:
                     barcode = ucDataMatrixValue1.Save(barcode);
@@ -396,6 +419,8 @@ namespace Printer.Controller.Views.UserControls
                 case TBarcodeType._RSS_Expanded:
                 case TBarcodeType._RSS_Limited:
                 case TBarcodeType._RSS14_Stacked:
+                case TBarcodeType.GS1_DataBar_Stacked_Omni_Directional:
+                case TBarcodeType.GS1_DataBar_Expanded_Stacked:
                     // RSS and PDF417 types both save through the PDF417 page; keep both groups
                     // here if either is split.
                     barcode = ucPDF417Value1.Save(barcode);
@@ -403,6 +428,10 @@ namespace Printer.Controller.Views.UserControls
                 case TBarcodeType._PDF417:
                 case TBarcodeType._MicroPDF417:
                 case TBarcodeType._PDF417_Trunc:
+                case TBarcodeType.HIBC_LIC_PDF417:
+                case TBarcodeType.HIBC_PAS_PDF417:
+                case TBarcodeType.HIBC_LIC_MPDF417:
+                case TBarcodeType.HIBC_PAS_MPDF417:
                     barcode = ucPDF417Value1.Save(barcode);
                     break;
                 case TBarcodeType._MaxiCode:
@@ -533,12 +562,16 @@ namespace Printer.Controller.Views.UserControls
                 case TBarcodeType._DP_Identcode:
                 case TBarcodeType._Telepen_Alpha:
                 case TBarcodeType._PostNet5:
+                default:
                     // Only the linear, QR and PDF417 pages receive the type before loading,
                     // through changeType or initControls in EnableBarcodeProperties. Loading them
                     // before that call fills controls set up for the previous type.
                     ucLinearValue1.Load_Form(barcode);
                     break;
                 case TBarcodeType._QR:
+                case TBarcodeType.QRCode_2005:
+                case TBarcodeType.HIBC_LIC_QRCode:
+                case TBarcodeType.HIBC_PAS_QRCode:
                     ucQRCodeValue2.Load_Form(barcode);
                     break;
                 case TBarcodeType._RoyalMailRM4SCC:
@@ -557,11 +590,15 @@ namespace Printer.Controller.Views.UserControls
                     ucAztecCodeValue1.Load_Form(barcode);
                     break;
                 case TBarcodeType._CODEBLOCKF:
+                case TBarcodeType.HIBC_LIC_CODABLOCK_F:
+                case TBarcodeType.HIBC_PAS_CODABLOCK_F:
                 case TBarcodeType._UPNQR:
                 case TBarcodeType._UPNQRR:
                     ucCODEBLOCKFValue1.Load_Form(barcode);
                     break;
                 case TBarcodeType._DataMatrix:
+                case TBarcodeType.HIBC_LIC_DataMatrix:
+                case TBarcodeType.HIBC_PAS_DataMatrix:
                 case TBarcodeType._DataMatrix_Rectangular:
                 case TBarcodeType._DataMatrix_Rectangular_Extended:
                     ucDataMatrixValue1.Load_Form(barcode);
@@ -570,11 +607,17 @@ namespace Printer.Controller.Views.UserControls
                 case TBarcodeType._RSS_Expanded:
                 case TBarcodeType._RSS_Limited:
                 case TBarcodeType._RSS14_Stacked:
+                case TBarcodeType.GS1_DataBar_Stacked_Omni_Directional:
+                case TBarcodeType.GS1_DataBar_Expanded_Stacked:
                     ucPDF417Value1.Load_Form(barcode);
                     break;
                 case TBarcodeType._PDF417:
                 case TBarcodeType._MicroPDF417:
                 case TBarcodeType._PDF417_Trunc:
+                case TBarcodeType.HIBC_LIC_PDF417:
+                case TBarcodeType.HIBC_PAS_PDF417:
+                case TBarcodeType.HIBC_LIC_MPDF417:
+                case TBarcodeType.HIBC_PAS_MPDF417:
                     ucPDF417Value1.Load_Form(barcode);
                     break;
                 case TBarcodeType._MaxiCode:
