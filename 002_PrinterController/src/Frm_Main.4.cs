@@ -372,7 +372,7 @@ namespace Printer.Controller
                     // kills the current process. Killing it rather than closing normally stops a
                     // second close cycle from running.
                     System.Reflection.Assembly executingAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-                    string filePath = System.IO.Path.GetDirectoryName(executingAssembly.Location) + "\\Printer.Controller.exe";
+                    string filePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(executingAssembly.Location), "Printer.Controller.exe");
                     System.Diagnostics.Process.Start(filePath);
                     System.Diagnostics.Process.GetCurrentProcess().Kill();
                 }

@@ -5,6 +5,8 @@ using System.Xml.Serialization;
 using Printer.Controller.Views;
 using Printer.Controller.Properties;
 using System.Resources;
+using System.Linq;
+using LibUsbDotNet;
 
 namespace Printer.Controller
 {
@@ -36,6 +38,12 @@ namespace Printer.Controller
             {
                 Application.Run(new frm_Login());
                 
+            }
+            // With several printers plugged in, SelectPrinter takes one that Printer.txt does not
+            // list yet and then opens the main window.
+            else if (File.Exists("Printer.txt") && UsbDevice.AllDevices.Count(d => d.Vid == 0x104 && d.Pid == 4128) > 1)
+            {
+                Application.Run(new SelectPrinter());
             }
             else
             {

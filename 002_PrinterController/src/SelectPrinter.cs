@@ -45,6 +45,8 @@ namespace Printer.Controller
                    
                     this.Hide();
                    Frm_Main fm = new Frm_Main();
+                    // This hidden form runs the program, so closing the main window ends it.
+                    fm.FormClosed += (s, a) => Close();
                     fm.Show();                    
                 }
             }

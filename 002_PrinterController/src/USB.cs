@@ -30,6 +30,7 @@ namespace Printer.Controller
             Stopwatch sWatch = Stopwatch.StartNew();
             int iSent;
             byte[] Message = (byte[])para;
+            SentData?.Invoke(Message, EventArgs.Empty);
 
             if (mEpWriter2.Write(Message, 700, out iSent) == ErrorCode.Success)
             {
@@ -58,6 +59,11 @@ namespace Printer.Controller
         public static PODProccess.Controllers.PODListener _PODListener;
         public static bool flag = false;
         public static PrinterStatus Status = PrinterStatus.PowerOff;
+        /// <summary>
+        /// Raised with each transfer written to the printer (the bytes as the sender), for the USB
+        /// data window.
+        /// </summary>
+        public static event EventHandler SentData;
 
         #endregion
 
@@ -425,7 +431,8 @@ namespace Printer.Controller
 
             foreach (UsbRegistry DevReg in mRegDevices)
             {
-                if (DevReg.Vid == 0x104 && DevReg.Pid == 4128)
+                // Only the printer chosen in SelectPrinter, when one was chosen.
+                if (DevReg.Vid == 0x104 && DevReg.Pid == 4128 && (Frm_Main.ActiveSerial == "" || DevReg.Device.Info.SerialString == Frm_Main.ActiveSerial))
                 {
                     init = openDevice(DevReg);
                 }
@@ -501,6 +508,7 @@ namespace Printer.Controller
             }
 
             data[1] = ByteZero;
+            SentData?.Invoke(data, EventArgs.Empty);
             try
             {
                 if (mEpWriter2 != null && mEpWriter2.Write(data, 200, out iSent) == ErrorCode.None)

@@ -8,8 +8,9 @@ using PODProccess.Models;
 namespace Printer.Controller
 {
     /// <summary>
-    /// Edits the print-on-demand settings (PODConfigModel): on or off, how data arrives (TCP/IP,
-    /// UDP, barcode reader text field, web API), the address and port, how received data is
+    /// Edits the print-on-demand settings (PODConfigModel): on or off, how data arrives (the
+    /// listeners Frm_Main.InitThreadReciveDataPOD starts: TCP/IP, UDP, the text field a barcode
+    /// reader types into), the address and port, how received data is
     /// queued (print mode), the character that splits the fields, the start and end bytes of a
     /// package, the text encoding and the header check. OK writes them into the model, saves it
     /// as podconfig.pod beside the program, and, when something changed, offers to restart the
@@ -17,9 +18,9 @@ namespace Printer.Controller
     /// </summary>
     public class frmConfigPOD : Form
     {
-        private static readonly PODConnectionType[] ConnectionTypes = { PODConnectionType.TCP_IP, PODConnectionType.UDP, PODConnectionType.BarcodeReader, PODConnectionType.WebAPI };
-        private static readonly string[] ConnectionNames = { "TCP/IP", "UDP", "Barcode reader", "Web API" };
-        private static readonly PODMode[] Modes = { PODMode.PrintAll, PODMode.PrintLast, PODMode.PrintLastRepeat };
+        private static readonly PODConnectionType[] ConnectionTypes = { PODConnectionType.TCP, PODConnectionType.UDP, PODConnectionType.TEXTFIELD };
+        private static readonly string[] ConnectionNames = { "TCP/IP", "UDP", "Barcode reader" };
+        private static readonly PODMode[] Modes = { PODMode.Mixed, PODMode.Replace, PODMode.OnlyOne };
         private static readonly string[] ModeNames = { "Print all", "Print last", "Print last, repeat" };
 
         private readonly PODConfigModel model;
@@ -100,7 +101,7 @@ namespace Printer.Controller
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "POD";
             btn_OK.Click += btn_OK_Click;
             cbb_Connection.SelectedIndexChanged += (s, e) => EnableAddress();
@@ -112,7 +113,7 @@ namespace Printer.Controller
         /// </summary>
         private void EnableAddress()
         {
-            bool network = cbb_Connection.SelectedIndex >= 0 && (ConnectionTypes[cbb_Connection.SelectedIndex] == PODConnectionType.TCP_IP || ConnectionTypes[cbb_Connection.SelectedIndex] == PODConnectionType.UDP);
+            bool network = cbb_Connection.SelectedIndex >= 0 && ConnectionTypes[cbb_Connection.SelectedIndex] != PODConnectionType.TEXTFIELD;
             txt_IP.Enabled = network;
             nud_Port.Enabled = network;
         }

@@ -7,10 +7,10 @@ using Printer.Controller.Common;
 namespace Printer.Controller
 {
     /// <summary>
-    /// USB debug window: lists each message the printer sends (ShareValues.ReceivedData, raised
-    /// by USB for every reply) with its time, shows the printer status and ink level, and sends a
-    /// command typed by hand (USB.SendCommand: the text, with its second byte replaced by the
-    /// command code given in hex, then a NUL).
+    /// USB debug window: lists with its time each message the printer sends (ShareValues.ReceivedData,
+    /// raised by USB for every reply) and each transfer USB writes to it (USB.SentData), shows the
+    /// printer status and ink level, and sends a command typed by hand (USB.SendCommand: the text,
+    /// with its second byte replaced by the command code given in hex, then a NUL).
     /// </summary>
     public class frmDebugUSB : Form
     {
@@ -28,6 +28,7 @@ namespace Printer.Controller
         {
             InitializeComponent();
             ShareValues.ReceivedData += ShareValues_ReceivedData;
+            USB.SentData += USB_SentData;
         }
 
         private void InitializeComponent()
@@ -69,12 +70,33 @@ namespace Printer.Controller
         /// </summary>
         private void ShareValues_ReceivedData(object sender, EventArgs e)
         {
-            string message = sender == null ? "" : sender.ToString();
+            AddLineLater("--> " + sender);
+        }
+
+        /// <summary>
+        /// A command frame shows as text with its non-printable bytes in hex; page image data by
+        /// its size.
+        /// </summary>
+        private void USB_SentData(object sender, EventArgs e)
+        {
+            byte[] data = (byte[])sender;
+            string frame = data.Length + " bytes of image data";
+            if (data.Length <= 64)
+            {
+                frame = "";
+                foreach (byte b in data)
+                    frame += b >= 32 && b < 127 ? ((char)b).ToString() : "[" + b.ToString("X2") + "]";
+            }
+            AddLineLater("<-- " + frame);
+        }
+
+        private void AddLineLater(string line)
+        {
             if (IsDisposed || !IsHandleCreated)
                 return;
             try
             {
-                BeginInvoke((MethodInvoker)(() => AddLine("--> " + message)));
+                BeginInvoke((MethodInvoker)(() => AddLine(line)));
             }
             catch (InvalidOperationException)
             {
@@ -90,13 +112,14 @@ namespace Printer.Controller
                 MessageBox.Show("The command needs at least two characters (its second one is replaced by the code) and the code two hexadecimal digits.", "USB data", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            bool sent = USB.SendCommand(command + "\0", code);
-            AddLine("<-- " + command + " [" + code.ToString("X2") + "] " + (sent ? "sent" : "not sent"));
+            if (!USB.SendCommand(command + "\0", code))
+                AddLine("Not sent: no printer");
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             ShareValues.ReceivedData -= ShareValues_ReceivedData;
+            USB.SentData -= USB_SentData;
             timer.Stop();
             base.OnFormClosed(e);
         }

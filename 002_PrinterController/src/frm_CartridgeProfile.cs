@@ -461,13 +461,13 @@ namespace Printer.Controller
         }
 
         /// <summary>
-        /// The values are saved before the form is disposed. Disposing closes the dialog without
-        /// setting a DialogResult.
+        /// The values are saved before the form is closed. Closing ends the modal dialog (under
+        /// mono, disposing it instead left the main form disabled).
         /// </summary>
         private void btn_OKSerial_Click(object sender, EventArgs e)
         {
             Save_Cartridge();
-            base.Dispose();
+            Close();
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ namespace Printer.Controller
         /// </summary>
         private void btn_CancelSerial_Click(object sender, EventArgs e)
         {
-            base.Dispose();
+            Close();
         }
 
         /// <summary>

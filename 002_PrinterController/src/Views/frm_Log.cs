@@ -46,7 +46,6 @@ namespace Printer.Controller.Views
             btnCancel.Click += new EventHandler(btnCancel_Click);
             Load += new EventHandler(frm_Log_Load);
             tbLog.SelectedIndexChanged += new EventHandler(tbLog_SelectedIndexChanged);
-            btnLoad.Click += new EventHandler(btnLoad_Click);
             FormClosing += new FormClosingEventHandler(frm_Log_FormClosing);
         }
 
