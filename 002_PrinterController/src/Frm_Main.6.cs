@@ -849,7 +849,7 @@ namespace Printer.Controller
             if (fi.Length > 1024000)
             {
                 //move file errors to directory temp
-                File.Move(filenameDir, Program.RootTempPath + $@"{DateTime.Now:yyMMddhhmmss}" + "_EventLog.xml");
+                File.Move(filenameDir, Program.RootTempPath + "\\" + $@"{DateTime.Now:yyMMddhhmmss}" + "_EventLog.xml");
 
                 //create new file log
                 if (!File.Exists(filenameDir))
@@ -926,7 +926,7 @@ namespace Printer.Controller
             if (fi.Length > 1024000)
             {
                 //move file errors to directory temp
-                File.Move(filenameDir, Program.RootTempPath + $@"{DateTime.Now:yyMMddhhmmss}" + "_LogUser.xml");
+                File.Move(filenameDir, Program.RootTempPath + "\\" + $@"{DateTime.Now:yyMMddhhmmss}" + "_LogUser.xml");
 
                 //create new file log
                 if (!File.Exists(filenameDir))
@@ -977,7 +977,7 @@ namespace Printer.Controller
             if (fi.Exists && fi.Length > 1024000)
             {
                 //move file errors to directory temp
-                File.Move(filenameDir, Program.RootTempPath + $@"{DateTime.Now:yyMMddhhmmss}" + "_EventLog.xml");
+                File.Move(filenameDir, Program.RootTempPath + "\\" + $@"{DateTime.Now:yyMMddhhmmss}" + "_EventLog.xml");
 
                 //create new file log
                 if (!File.Exists(filenameDir))

@@ -55,7 +55,7 @@ namespace Printer.Controller
         {
             cbb_Type = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             cbb_Type.Items.AddRange(TypeNames);
-            AddRow("Database", cbb_Type, 0);
+            AddRow("Source", cbb_Type, 0);
             txt_File = new TextBox();
             AddRow("File", txt_File, 1);
             txt_File.Width = 200;

@@ -363,7 +363,7 @@ namespace ShapesEditorDll.Shapes
                     SolidBrush blackBrush = new SolidBrush(Color.Black);
                     try
                     {
-                        TextDraw.DrawString(g, Content, TextFont, blackBrush, (float)(Bounds.X/wr_x), (float)(Bounds.Y/wr_y), TextFormat);
+                        TextDraw.DrawString(g, Content, TextFont, blackBrush, (float)(Bounds.X/wr_x), (float)(Bounds.Y/wr_y), TextFormat, stringSize);
                     }
                     finally
                     {
@@ -387,7 +387,7 @@ namespace ShapesEditorDll.Shapes
                 SolidBrush blackBrush = new SolidBrush(Color.Black);
                 try
                 {
-                    TextDraw.DrawString(g, WarningStr, TextFont, blackBrush, (float)(Bounds.X/wr_x), (float)(Bounds.Y/wr_y), TextFormat);
+                    TextDraw.DrawString(g, WarningStr, TextFont, blackBrush, (float)(Bounds.X/wr_x), (float)(Bounds.Y/wr_y), TextFormat, stringSize);
                 }
                 finally
                 {
@@ -679,7 +679,7 @@ namespace ShapesEditorDll.Shapes
                             // The position is divided by the scale factor, so that after
                             // ScaleTransform the text lands at the block's origin, and then
                             // multiplied by the print ratio.
-                            TextDraw.DrawString(g, content, ScaleFont, blackBrush, (float)Math.Round(((Bounds.Location.X / wr_x) * xRatio)), (float)Math.Round(((Bounds.Location.Y / wr_y) * yRatio)), TextFormat);
+                            TextDraw.DrawString(g, content, ScaleFont, blackBrush, (float)Math.Round(((Bounds.Location.X / wr_x) * xRatio)), (float)Math.Round(((Bounds.Location.Y / wr_y) * yRatio)), TextFormat, new SizeF(stringSize.Width * xRatio, stringSize.Height * yRatio));
                             // Scaling by 1 leaves the transform as it is, so the earlier scale
                             // stays applied to the Graphics after this call.
                             g.ScaleTransform(1, 1);

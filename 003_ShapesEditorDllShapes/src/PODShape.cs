@@ -192,7 +192,7 @@ namespace ShapesEditorDll.Shapes
                 g.ScaleTransform(xS, yS);
                 using (SolidBrush brush = new SolidBrush(Color.Black))
                 {
-                    TextDraw.DrawString(g, text, TextFont, brush, Bounds.X / xS, Bounds.Y / yS, TextFormat);
+                    TextDraw.DrawString(g, text, TextFont, brush, Bounds.X / xS, Bounds.Y / yS, TextFormat, sizef);
                 }
             }
             g.Transform = oldmatrix;
@@ -238,7 +238,7 @@ namespace ShapesEditorDll.Shapes
                         float yS = Bounds.Height / sizef.Height;
                         Matrix old = g.Transform;
                         g.ScaleTransform(xS, yS);
-                        TextDraw.DrawString(g, content, RIFont, brush, Bounds.X / xS * xRatio, Bounds.Y / yS * yRatio, this.TextFormat);
+                        TextDraw.DrawString(g, content, RIFont, brush, Bounds.X / xS * xRatio, Bounds.Y / yS * yRatio, this.TextFormat, new SizeF(sizef.Width * xRatio, sizef.Height * yRatio));
                         g.Transform = old;
                         old.Dispose();
                     }

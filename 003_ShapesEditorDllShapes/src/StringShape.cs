@@ -181,7 +181,7 @@ namespace ShapesEditorDll.Shapes
                 {
                     // The position is divided by the scale because ScaleTransform multiplies it
                     // again, putting the text back at the bounds corner.
-                    TextDraw.DrawString(g, Text, TextFont, brush, Bounds.X / xS, Bounds.Y / yS, TextFormat);
+                    TextDraw.DrawString(g, Text, TextFont, brush, Bounds.X / xS, Bounds.Y / yS, TextFormat, sizef);
                 }
             }
             g.Transform = oldmatrix;
@@ -238,7 +238,7 @@ namespace ShapesEditorDll.Shapes
                             xS = Bounds.Width / sizef.Width;
                             yS = Bounds.Height / sizef.Height;
                             g.ScaleTransform(xS, yS);
-                            TextDraw.DrawString(g, this.Text, RIFont, brush, (int)(Bounds.Location.X / xS * xRatio), (int)(Bounds.Location.Y / yS * yRatio), this.TextFormat);
+                            TextDraw.DrawString(g, this.Text, RIFont, brush, (int)(Bounds.Location.X / xS * xRatio), (int)(Bounds.Location.Y / yS * yRatio), this.TextFormat, new SizeF(sizef.Width * xRatio, sizef.Height * yRatio));
                             g.ScaleTransform(1, 1);
                         }
                     }

@@ -9,14 +9,20 @@ namespace ShapesEditorDll.Shapes
     /// Graphics.DrawString for text that the shapes stretch with ScaleTransform. Mono's GDI+ spaces
     /// the letters of text drawn under a scale that differs between x and y by the y factor, so
     /// stretched text would run out of its box there; under Mono the glyphs are filled as a path
-    /// instead, which the transform scales correctly.
+    /// instead, which the transform scales correctly. x, y is the top-left corner of box, the
+    /// measured text the shape stretches; the format's alignments place the text within box.
     /// </summary>
     internal static class TextDraw
     {
         private static readonly bool IsMono = Type.GetType("Mono.Runtime") != null;
 
-        public static void DrawString(Graphics g, string s, Font font, Brush brush, float x, float y, StringFormat format)
+        public static void DrawString(Graphics g, string s, Font font, Brush brush, float x, float y, StringFormat format, SizeF box = default(SizeF))
         {
+            if (format != null)
+            {
+                x += box.Width * (int)format.Alignment / 2f;
+                y += box.Height * (int)format.LineAlignment / 2f;
+            }
             if (!IsMono)
             {
                 g.DrawString(s, font, brush, x, y, format);

@@ -114,7 +114,7 @@ namespace Printer.Controller.Common
             {
                 // hh is the 12-hour clock, so rollovers twelve hours apart in the same second
                 // produce the same name and make Move throw.
-                File.Move(fileName, Program.RootTempPath + string.Format("{0:yyMMddhhmmss}", DateTime.Now) + "_LogError.xml");	// renames the file
+                File.Move(fileName, Program.RootTempPath + "\\" + string.Format("{0:yyMMddhhmmss}", DateTime.Now) + "_LogError.xml");	// renames the file
                 if (File.Exists(fileName) == false)
                 {
                     using (StreamWriter sw = new StreamWriter(fileName))

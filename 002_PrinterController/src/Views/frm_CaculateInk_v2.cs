@@ -352,7 +352,8 @@ namespace Printer.Controller.Views
                     }
                     else
                     {
-                        bw_RipImage.ReportProgress((step_count * 100) / prev_totalPage_variable_jump, step_count);
+                        // No pages (a template with no shapes): done at once.
+                        bw_RipImage.ReportProgress(100, step_count);
                     }
 
                     Bitmap nextPrintImage = new Bitmap(ConverterImage.ConvertToBitonal(frm.bitmap, 500));

@@ -118,8 +118,9 @@ namespace Printer.Controller.Views
                 else if(tbLog.SelectedIndex==1)
                 {
                     table.Columns[0].Caption = "Time";
-                    table.Columns[1].Caption = "User login";
-                    table.Columns[2].Caption = "Error";
+                    // WriteLogError writes Time, Error, UserLogin in that order.
+                    table.Columns[1].Caption = "Error";
+                    table.Columns[2].Caption = "User login";
                     title = "LogError";
                 }
                 else
