@@ -125,9 +125,9 @@ namespace Printer.Controller
                         podFieldName += arrMsg[1];
                     }
 
-                    // Starting is done through the same handler as the on-screen button so both
-                    // paths behave alike.
-                    btn_Print_Click(btn_Print, EventArgs.Empty);
+                    // Starting is done through the same handler as the on-screen button; "POD<n>"
+                    // as sender picks start page n without asking the operator.
+                    btn_Print_Click(podFieldName, EventArgs.Empty);
                 };
 
                 this.Invoke(action);
@@ -149,7 +149,7 @@ namespace Printer.Controller
                     podFieldName += arrMsg[1];
                 }
 
-                btn_Print_Click(btn_Print, EventArgs.Empty);
+                btn_Print_Click(podFieldName, EventArgs.Empty);
             }
         }
 

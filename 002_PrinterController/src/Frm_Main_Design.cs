@@ -715,11 +715,10 @@ namespace Printer.Controller {
             InitEvents();
             InitControl();
             if (!Properties.Settings.Default.Domino) {
-                // The short sleep gives the splash thread time to start before Abort is called.
-                // Abort raises ThreadAbortException inside Loading.ShowSplashScreen on that
-                // thread.
+                // The short sleep gives the splash thread time to show the splash before it is
+                // closed, which also ends its message loop and thread.
                 Thread.Sleep(100);
-                splashthread.Abort();
+                Loading.CloseSplashScreen();
             }
             // frmInsert is created once and reused. Its tab pages are hidden up front.
             frmInsert = new frm_Insert();

@@ -27,7 +27,7 @@ namespace Printer.Controller
         private void InitializeComponent()
         {
             pbx_Logo = new PictureBox { Location = new Point(12, 12), Size = new Size(420, 120), SizeMode = PictureBoxSizeMode.Zoom };
-            lbl_Version = new Label { Location = new Point(12, 140), Size = new Size(420, 24), TextAlign = ContentAlignment.MiddleCenter };
+            lbl_Version = new Label { Location = new Point(12, 140), Size = new Size(420, 24), Font = new Font("Arial", 12F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleCenter };
             lbl_Printer = new Label { Location = new Point(12, 166), Size = new Size(420, 24), TextAlign = ContentAlignment.MiddleCenter };
             txt_About = new TextBox { Location = new Point(12, 196), Size = new Size(420, 134), Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, BackColor = SystemColors.Window };
             btn_OK = new Button { Location = new Point(342, 340), Size = new Size(90, 32), Text = "OK", DialogResult = DialogResult.OK };
@@ -38,7 +38,7 @@ namespace Printer.Controller
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = Program.interfaceLanguage.updateString("Aboutus");
         }
 
@@ -53,7 +53,7 @@ namespace Printer.Controller
                     pbx_Logo.Image = new Bitmap(image);
                 }
             }
-            lbl_Version.Text = Application.ProductName + "  Version " + Properties.Settings.Default.SoftwareVersion;
+            lbl_Version.Text = typeof(frm_AboutUs).Assembly.GetName().Name + "  Version " + Properties.Settings.Default.SoftwareVersion;
             if (File.Exists(Application.StartupPath + PrivateLabel.LabelName))
             {
                 PrivateLabel.UpdateSetting();

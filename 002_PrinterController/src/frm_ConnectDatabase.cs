@@ -7,16 +7,16 @@ using Printer.Controller.Properties;
 namespace Printer.Controller
 {
     /// <summary>
-    /// Connects a data field to its source: a file (CSV/text, Excel, Access) picked with the
-    /// type's own file filter, or a database server (Microsoft SQL Server or MySQL) whose server,
-    /// port, database, user and password make a connection string ("server=...;..."). Test tries
+    /// Connects a data field to a database server (Microsoft SQL Server or MySQL): server,
+    /// port, database, user and password make a connection string ("server=...;..."), Test tries
     /// it, OK opens it and hands the open connection back in connectionObject (null when the
-    /// dialog is cancelled). The last connection (Settings.Default.Path) fills the fields at start.
+    /// dialog is cancelled). The last database connection (Settings.Default.Path) fills the
+    /// fields at start.
     /// </summary>
     public class frm_ConnectDatabase : Form
     {
-        private static readonly ConnectionType[] Types = { ConnectionType.CSVFile, ConnectionType.XLSXFile, ConnectionType.AccessFile, ConnectionType.SQL, ConnectionType.MySQL };
-        private static readonly string[] TypeNames = { "CSV / Text file", "Excel file", "Access file", "Microsoft SQL Server", "MySQL" };
+        private static readonly ConnectionType[] Types = { ConnectionType.SQL, ConnectionType.MySQL };
+        private static readonly string[] TypeNames = { "Microsoft SQL Server", "MySQL" };
 
         /// <summary>
         /// The connection made by OK, with its table list loaded (ConnectToDB).
@@ -25,8 +25,6 @@ namespace Printer.Controller
 
         private readonly frm_Insert insertForm;
         private ComboBox cbb_Type;
-        private TextBox txt_File;
-        private Button btn_Browse;
         private TextBox txt_Server;
         private NumericUpDown nud_Port;
         private TextBox txt_Database;
@@ -55,45 +53,32 @@ namespace Printer.Controller
         {
             cbb_Type = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList };
             cbb_Type.Items.AddRange(TypeNames);
-            AddRow("Source", cbb_Type, 0);
-            txt_File = new TextBox();
-            AddRow("File", txt_File, 1);
-            txt_File.Width = 200;
-            btn_Browse = new Button { Text = "...", Location = new Point(334, 12 + 36), Size = new Size(36, 26) };
-            Controls.Add(btn_Browse);
+            AddRow("Database", cbb_Type, 0);
             txt_Server = new TextBox { Text = "localhost" };
-            AddRow("Server", txt_Server, 2);
+            AddRow("Server", txt_Server, 1);
             nud_Port = new NumericUpDown { Minimum = 0, Maximum = 65535 };
-            AddRow("Port", nud_Port, 3);
+            AddRow("Port", nud_Port, 2);
             txt_Database = new TextBox();
-            AddRow("Database name", txt_Database, 4);
+            AddRow("Database name", txt_Database, 3);
             txt_User = new TextBox();
-            AddRow("User", txt_User, 5);
+            AddRow("User", txt_User, 4);
             txt_Password = new TextBox { UseSystemPasswordChar = true };
-            AddRow("Password", txt_Password, 6);
-            btn_Test = new Button { Text = "Test", Location = new Point(12, 12 + 7 * 36), Size = new Size(90, 34) };
-            btn_OK = new Button { Text = "OK", Location = new Point(186, 12 + 7 * 36), Size = new Size(90, 34) };
-            btn_Cancel = new Button { Text = Program.interfaceLanguage.updateString("Cancel"), Location = new Point(280, 12 + 7 * 36), Size = new Size(90, 34), DialogResult = DialogResult.Cancel };
+            AddRow("Password", txt_Password, 5);
+            btn_Test = new Button { Text = "Test", Location = new Point(12, 12 + 6 * 36), Size = new Size(90, 34) };
+            btn_OK = new Button { Text = "OK", Location = new Point(186, 12 + 6 * 36), Size = new Size(90, 34) };
+            btn_Cancel = new Button { Text = Program.interfaceLanguage.updateString("Cancel"), Location = new Point(280, 12 + 6 * 36), Size = new Size(90, 34), DialogResult = DialogResult.Cancel };
             Controls.AddRange(new Control[] { btn_Test, btn_OK, btn_Cancel });
             AcceptButton = btn_OK;
             CancelButton = btn_Cancel;
-            ClientSize = new Size(384, 12 + 8 * 36 + 12);
+            ClientSize = new Size(384, 12 + 7 * 36 + 12);
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = "Connect database";
-            cbb_Type.SelectedIndexChanged += (s, e) =>
-            {
-                nud_Port.Value = SelectedType() == ConnectionType.MySQL ? 3306 : 1433;
-                // A file source uses the file row, a server the rows below it.
-                txt_File.Enabled = btn_Browse.Enabled = IsFile();
-                foreach (Control c in new Control[] { txt_Server, nud_Port, txt_Database, txt_User, txt_Password })
-                    c.Enabled = !IsFile();
-            };
+            cbb_Type.SelectedIndexChanged += (s, e) => { nud_Port.Value = Types[cbb_Type.SelectedIndex] == ConnectionType.MySQL ? 3306 : 1433; };
             cbb_Type.SelectedIndex = 0;
-            btn_Browse.Click += btn_Browse_Click;
             btn_Test.Click += btn_Test_Click;
             btn_OK.Click += btn_OK_Click;
         }
@@ -104,22 +89,12 @@ namespace Printer.Controller
         private void LoadLast()
         {
             ConnectionType type;
-            if (!Enum.TryParse(Settings.Default.ConnectionType, out type) || string.IsNullOrEmpty(Settings.Default.Path))
+            if (!Enum.TryParse(Settings.Default.ConnectionType, out type) || Array.IndexOf(Types, type) < 0 || string.IsNullOrEmpty(Settings.Default.Path))
                 return;
-            // A .txt or .xls file is shown under its family's entry.
-            if (type == ConnectionType.TXTFile || type == ConnectionType.XLSFile)
-                type = type == ConnectionType.TXTFile ? ConnectionType.CSVFile : ConnectionType.XLSXFile;
-            if (Array.IndexOf(Types, type) < 0)
-                return;
-            cbb_Type.SelectedIndex = Array.IndexOf(Types, type);
-            if (IsFile())
-            {
-                txt_File.Text = Settings.Default.Path;
-                return;
-            }
             try
             {
                 DbConnectionStringBuilder builder = new DbConnectionStringBuilder { ConnectionString = Settings.Default.Path };
+                cbb_Type.SelectedIndex = Array.IndexOf(Types, type);
                 object value;
                 if (builder.TryGetValue("server", out value))
                 {
@@ -156,35 +131,6 @@ namespace Printer.Controller
             return Types[Math.Max(0, cbb_Type.SelectedIndex)];
         }
 
-        private bool IsFile()
-        {
-            return SelectedType() != ConnectionType.SQL && SelectedType() != ConnectionType.MySQL;
-        }
-
-        /// <summary>
-        /// The type of a chosen file: .txt and .xls have their own, other names take the entry's.
-        /// </summary>
-        private ConnectionType FileType(string path)
-        {
-            string extension = System.IO.Path.GetExtension(path).ToLowerInvariant();
-            if (extension == ".txt")
-                return ConnectionType.TXTFile;
-            if (extension == ".xls")
-                return ConnectionType.XLSFile;
-            return SelectedType();
-        }
-
-        private void btn_Browse_Click(object sender, EventArgs e)
-        {
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                dialog.Title = "Load File";
-                dialog.Filter = BaseConnectionAbstract.CreateObject("-", SelectedType().ToString()).GetExtensionConnection();
-                if (dialog.ShowDialog(this) == DialogResult.OK)
-                    txt_File.Text = dialog.FileName;
-            }
-        }
-
         /// <summary>
         /// The connection string of the fields; the builder quotes values that hold ';' or '='.
         /// </summary>
@@ -208,8 +154,7 @@ namespace Printer.Controller
 
         private BaseConnectionAbstract Connect()
         {
-            string source = IsFile() ? txt_File.Text.Trim() : BuildConnectionString();
-            BaseConnectionAbstract connection = BaseConnectionAbstract.CreateObject(source, (IsFile() ? FileType(source) : SelectedType()).ToString());
+            BaseConnectionAbstract connection = BaseConnectionAbstract.CreateObject(BuildConnectionString(), SelectedType().ToString());
             try
             {
                 if (connection != null && connection.ConnectToDB())
@@ -217,8 +162,8 @@ namespace Printer.Controller
             }
             catch (Exception)
             {
-                // A provider that is missing or refuses the file (ACE OLE DB off Windows) fails
-                // the connection like a wrong password.
+                // A provider that is missing or refuses the connection string fails the
+                // connection like a wrong password.
             }
             return null;
         }

@@ -35,7 +35,7 @@ namespace Printer.Controller
             MaximizeBox = false;
             MinimizeBox = false;
             ShowInTaskbar = false;
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "Counter";
             btn_Reset.Click += btn_Reset_Click;
         }

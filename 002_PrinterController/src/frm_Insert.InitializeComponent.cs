@@ -15,6 +15,10 @@ namespace Printer.Controller
     /// </summary>
     public partial class frm_Insert
     {
+        private System.Windows.Forms.Button btn_CancelStaticText;
+        private System.Windows.Forms.Button btn_LoadData;
+        private System.Windows.Forms.Button buttonX2;
+
         /// <summary>
         /// Places a control in its parent at (x, y); a width or height of 0 keeps the default.
         /// </summary>
@@ -86,6 +90,9 @@ namespace Printer.Controller
             this.btn_FontUnderline = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.btn_OKStaticText = new System.Windows.Forms.Button();
+            this.btn_CancelStaticText = new System.Windows.Forms.Button();
+            this.btn_LoadData = new System.Windows.Forms.Button();
+            this.buttonX2 = new System.Windows.Forms.Button();
             this.gbx_Barcode = new System.Windows.Forms.GroupBox();
             this.cbx_VariableBarcode = new System.Windows.Forms.CheckBox();
             this.gb_Options = new System.Windows.Forms.GroupBox();
@@ -1058,8 +1065,10 @@ namespace Printer.Controller
             Put(this.group_Advance, this.lbl_VerticalAlign, 10, 66, 150, 24, "Vertical");
             Put(this.group_Advance, this.cbb_VerticalAlign, 170, 63, 150, 27).DropDownStyle = ComboBoxStyle.DropDownList;
             Put(this.pnl_StaticText, this.gb_LoadData, 10, 232, 1150, 330, "Click a column header to add a field");
-            Put(this.gb_LoadData, this.button1, 10, 24, 90, 32, "Load");
-            Put(this.gb_LoadData, this.lbl_Path, 110, 30, 400, 24);
+            Put(this.gb_LoadData, this.btn_LoadData, 10, 24, 90, 32, "File");
+            this.btn_LoadData.Click += new EventHandler(this.btn_LoadData_Click);
+            Put(this.gb_LoadData, this.button1, 104, 24, 110, 32, "Database");
+            Put(this.gb_LoadData, this.lbl_Path, 222, 30, 290, 24);
             Put(this.gb_LoadData, this.cmbSheets, 520, 26, 220, 27).DropDownStyle = ComboBoxStyle.DropDownList;
             Put(this.gb_LoadData, this.label24, 750, 30, 80, 24, "Start row");
             Put(this.gb_LoadData, this.txt_startrow, 830, 26, 70, 27);
@@ -1080,6 +1089,8 @@ namespace Printer.Controller
             Put(this.gb_LoadData, this.btn_AddField, 380, 288, 90, 32, "Add");
             Put(this.pnl_StaticText, this.btn_OKStaticText, 1060, 568, 93, 38, "OK");
             Put(this.pnl_StaticText, this.btn_OKField, 1060, 568, 93, 38, "OK");
+            Put(this.pnl_StaticText, this.btn_CancelStaticText, 962, 568, 93, 38, "Cancel");
+            this.btn_CancelStaticText.Click += new EventHandler(this.btn_CancelStaticText_Click);
 
             // 
             // Serial number page
@@ -1269,6 +1280,8 @@ namespace Printer.Controller
             this.lb_ShiftCode.AutoSize = true;
             this.lb_ShiftCode.Font = new Font("Arial", 12F);
             Put(this.pnl_ShiftCode, this.bt_ShiftOK, 517, 350, 93, 38, "OK");
+            Put(this.pnl_ShiftCode, this.buttonX2, 615, 350, 93, 38, "Cancel");
+            this.buttonX2.Click += new EventHandler(this.buttonX2_Click);
 
             // 
             // Text array style tabs (setTabVisibility); not shown.

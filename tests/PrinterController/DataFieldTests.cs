@@ -105,8 +105,8 @@ namespace Tests.PrinterController
             return old;
         }
 
-        // Places a data field as the data tab does: "Load" opens frm_ConnectDatabase, which is given the CSV
-        // file; the text holds the tokens (added to the tab's known tokens as its dialogs do); OK places it.
+        // Places a data field as the data tab does: "File" (btn_LoadData) opens the file dialog, which is given
+        // the CSV file; the text holds the tokens (added to the tab's known tokens as its dialogs do); OK places it.
         static FieldBlockShape PlaceField(Frm_Main main, string csv, string text)
         {
             object path = Setting("Path", ""), type = Setting("ConnectionType", "");
@@ -115,16 +115,17 @@ namespace Tests.PrinterController
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<frm_ConnectDatabase>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                ((TextBox)typeof(frm_ConnectDatabase).GetField("txt_File", Any).GetValue(dialog)).Text = csv;
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal && f.AcceptButton != null);
+                ComboBox name = dialog?.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                if (name == null) return;
+                name.Text = csv;
                 dialog.AcceptButton.PerformClick();
             };
             try
             {
                 insert.Show();
                 timer.Start();
-                typeof(frm_Insert).GetMethod("button1_Click", Any).Invoke(insert, new object[] { insert, EventArgs.Empty });
+                typeof(frm_Insert).GetMethod("btn_LoadData_Click", Any).Invoke(insert, new object[] { insert, EventArgs.Empty });
                 timer.Stop();
                 foreach (string token in text.Split('>').Where(t => t.Contains("<<")).Select(t => t.Substring(t.IndexOf("<<")) + ">>"))
                     if (!insert.listStr.Contains(token)) insert.listStr.Add(token);

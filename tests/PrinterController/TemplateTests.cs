@@ -30,9 +30,11 @@ namespace Tests.PrinterController
             program.GetMethod("GenerateRootTempPath", Any).Invoke(null, null);
             File.Delete(PathFile);
             File.Delete(Application.StartupPath + "\\XML_File\\Template.xml");
-            // As at a fresh start, no data source is open (another test may have left one).
+            // As at a fresh start, no data source or last template is open (another test may have left one).
             object settings = typeof(Frm_Main).Assembly.GetType("Printer.Controller.Properties.Settings").GetProperty("Default").GetValue(null);
-            settings.GetType().GetProperty("Path").SetValue(settings, "");
+            foreach (string name in new[] { "Path", "ConnectionType", "FileName" })
+                settings.GetType().GetProperty(name).SetValue(settings, "");
+            Printer.Controller.Common.DefaultTemplate.template.TemplateName = null;
             var main = new Frm_Main();
             main.picBox_Template.Shapes.Clear();
             return main;

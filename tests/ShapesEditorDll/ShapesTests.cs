@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using ShapesEditorDll;
 using ShapesEditorDll.Controller;
@@ -102,6 +103,34 @@ namespace Tests.ShapesEditorDll
             var rect = new RectangleShape(new Point(10, 10), BlackPen(), null, 'S', new Size(40, 20));
             Rectangle ink = Ink(g => rect.RIPImage(g, null, 0, 2f, 3f), 200, 200);
             Assert.Equal(new Rectangle(20, 30, 80, 60), ink);
+        }
+
+        // Centred or far-aligned text is placed within the box, not about its corner, on screen and
+        // in print (turned about the centre as the print path turns it).
+        [Theory]
+        [InlineData(StringAlignment.Center, 0f)]
+        [InlineData(StringAlignment.Far, 15f)]
+        public void Aligned_text_stays_in_its_rotated_box(StringAlignment align, float angle)
+        {
+            using (var font = new Font("Arial", 10f))
+            using (var fmt = new StringFormat { Alignment = align, LineAlignment = align })
+                foreach (Shape shape in new Shape[]
+                {
+                    new StringShape(Box.Location, "Text 123", font, fmt, Box.Size, new Barcode_cls(), false, angle, false, ""),
+                    new FieldBlockShape(Box.Location, new List<FieldStruct> { new FieldStruct("Lot A1", 'S', 0, 0) }, "Lot A1", "", "", font, fmt, Box.Size, angle, 1, -1, false),
+                    new PODShape(Box.Location, "POD1", font, fmt, Box.Size, new Barcode_cls(), false, angle) { TempleData = new[] { "POD1" } },
+                })
+                    foreach (float r in new[] { 1f, 2f })
+                        using (var turn = new Matrix())
+                        {
+                            turn.RotateAt(angle, new PointF((Box.Left + Box.Width / 2) * r, (Box.Top + Box.Height / 2) * r));
+                            var corners = new[] { new PointF(Box.Left * r, Box.Top * r), new PointF(Box.Right * r, Box.Top * r), new PointF(Box.Left * r, Box.Bottom * r), new PointF(Box.Right * r, Box.Bottom * r) };
+                            turn.TransformPoints(corners);
+                            Rectangle allowed = Rectangle.FromLTRB((int)corners.Min(c => c.X) - 2, (int)corners.Min(c => c.Y) - 2, (int)corners.Max(c => c.X) + 3, (int)corners.Max(c => c.Y) + 3);
+                            Rectangle ink = r == 1f ? Ink(shape.Draw) : Ink(g => { g.Transform = turn; shape.RIPImage(g, null, 0, r, r); }, 400, 240);
+                            Assert.False(ink.IsEmpty, shape.GetShapeTypeName() + " drew nothing");
+                            Assert.True(allowed.Contains(ink), shape.GetShapeTypeName() + " x" + r + " drew at " + ink + ", not in " + allowed);
+                        }
         }
 
         [Fact]
