@@ -249,6 +249,10 @@ namespace Printer.Controller
             LibUsbDotNet.UsbDevice.UsbErrorEvent
                 += (new EventHandler<UsbError>(UsbGlobals_UsbErrorEvent));
             mRegDevices = UsbDevice.AllDevices;
+            // Each scan starts afresh, so a rescan leaves no row of a printer gone or now listed.
+            init = false;
+            Array.Clear(NamePrinter, 0, 4);
+            Array.Clear(SerialPrinter, 0, 4);
             int arr = 0;
             foreach (UsbRegistry regDevice in mRegDevices)
             {

@@ -57,7 +57,7 @@ namespace Printer.Controller
 
         private void ShowStatus()
         {
-            lbl_Status.Text = "Status: " + USB.Status + "    Ink: " + USB.InkLevel + "    Page: " + USB.Page + "    Speed: " + USB.Speed;
+            lbl_Status.Text = "Status: " + USB.Status + "    Ink: " + USB.InkLevel.ToString("0.00") + " ml    Page: " + USB.Page + "    Speed: " + USB.Speed;
         }
 
         private void AddLine(string line)
@@ -65,9 +65,6 @@ namespace Printer.Controller
             txt_Log.AppendText(DateTime.Now.ToString("HH:mm:ss.fff") + "  " + line + Environment.NewLine);
         }
 
-        /// <summary>
-        /// Raised on the USB reader's thread, so the line is added on the window's thread.
-        /// </summary>
         private void ShareValues_ReceivedData(object sender, EventArgs e)
         {
             AddLineLater("--> " + sender);
@@ -90,6 +87,9 @@ namespace Printer.Controller
             AddLineLater("<-- " + frame);
         }
 
+        /// <summary>
+        /// Both events come on the USB threads, so the line is added on the window's thread.
+        /// </summary>
         private void AddLineLater(string line)
         {
             if (IsDisposed || !IsHandleCreated)

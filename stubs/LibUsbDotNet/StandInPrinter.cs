@@ -72,6 +72,19 @@ namespace LibUsbDotNet
             mPageTime = PageTime();
         }
 
+        /// <summary>
+        /// For tests: the printer sends message (e.g. "A3") on the handle opened last, as if it
+        /// had answered; it is raised as a DataReceived event like any other answer.
+        /// </summary>
+        public static void Reply(string message)
+        {
+            UsbDevice device = UsbDevice.LastOpened();
+            if (device != null)
+            {
+                device.Deliver(Message(message));
+            }
+        }
+
         private readonly object mSync = new object();
         private readonly Queue<Page> mPages = new Queue<Page>();
         private double mInk = FullCartridge;

@@ -71,6 +71,17 @@ namespace LibUsbDotNet
             }
         }
 
+        /// <summary>
+        /// The handle opened last that is still open (the one the program holds), or null.
+        /// </summary>
+        internal static UsbDevice LastOpened()
+        {
+            lock (mOpenLock)
+            {
+                return mOpenDevices.Count > 0 ? mOpenDevices[mOpenDevices.Count - 1] : null;
+            }
+        }
+
         public bool IsOpen
         {
             get { return mIsOpen; }

@@ -21,12 +21,7 @@ namespace Tests.PrinterController
         {
             if (main == null)
             {
-                Type program = typeof(Frm_Main).Assembly.GetType("Printer.Controller.Program");
-                if (program.GetField("interfaceLanguage").GetValue(null) == null)
-                    program.GetField("interfaceLanguage").SetValue(null, new InterfaceLanguage());
-                if (program.GetField("share_Varibale").GetValue(null) == null)
-                    program.GetField("share_Varibale").SetValue(null, new Share_Varible());
-                program.GetMethod("GenerateRootTempPath", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(null, null);
+                ProgramStart.Init();
                 main = new Frm_Main();
                 main.picBox_Template.Visible = true;
                 main.picBox_Template.Size = new Size(2000, 1000);

@@ -86,12 +86,7 @@ namespace Tests.PrinterController
 
         static Frm_Main NewMain()
         {
-            Type program = typeof(Frm_Main).Assembly.GetType("Printer.Controller.Program");
-            if (program.GetField("interfaceLanguage").GetValue(null) == null)
-                program.GetField("interfaceLanguage").SetValue(null, new InterfaceLanguage());
-            if (program.GetField("share_Varibale").GetValue(null) == null)
-                program.GetField("share_Varibale").SetValue(null, new Share_Varible());
-            program.GetMethod("GenerateRootTempPath", Any).Invoke(null, null);
+            ProgramStart.Init();
             var main = new Frm_Main();
             main.picBox_Template.Shapes.Clear();
             return main;

@@ -33,12 +33,7 @@ namespace Tests.PrinterController
         // there and the seed returned for removal.
         static string Program()
         {
-            Type program = typeof(Frm_Main).Assembly.GetType("Printer.Controller.Program");
-            if (program.GetField("interfaceLanguage").GetValue(null) == null)
-                program.GetField("interfaceLanguage").SetValue(null, new InterfaceLanguage());
-            if (program.GetField("share_Varibale").GetValue(null) == null)
-                program.GetField("share_Varibale").SetValue(null, new Share_Varible());
-            program.GetMethod("GenerateRootTempPath", Any).Invoke(null, null);
+            ProgramStart.Init();
             File.Delete(Application.StartupPath + "\\PathFile.dat");
             File.Delete(Application.StartupPath + "\\XML_File\\Template.xml");
             string seed = Path.Combine(Application.StartupPath, "XML_File", "Cartridge.xml");

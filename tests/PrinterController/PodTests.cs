@@ -43,12 +43,7 @@ namespace Tests.PrinterController
 
         static void InitProgram()
         {
-            Type program = typeof(Frm_Main).Assembly.GetType("Printer.Controller.Program");
-            if (program.GetField("interfaceLanguage").GetValue(null) == null)
-                program.GetField("interfaceLanguage").SetValue(null, new InterfaceLanguage());
-            if (program.GetField("share_Varibale").GetValue(null) == null)
-                program.GetField("share_Varibale").SetValue(null, new Share_Varible());
-            program.GetMethod("GenerateRootTempPath", Any).Invoke(null, null);
+            ProgramStart.Init();
         }
 
         // Shows the main window with POD on over type at a free loopback port, runs job with the

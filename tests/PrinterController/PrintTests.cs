@@ -33,13 +33,7 @@ namespace Tests.PrinterController
         // runs job on it, then puts everything back.
         static void WithMain(int pageMs, string log, Action<Frm_Main> job)
         {
-            Type program = typeof(Frm_Main).Assembly.GetType("Printer.Controller.Program");
-            if (program.GetField("interfaceLanguage").GetValue(null) == null)
-            {
-                program.GetField("interfaceLanguage").SetValue(null, new InterfaceLanguage());
-                program.GetField("share_Varibale").SetValue(null, new Share_Varible());
-                program.GetMethod("GenerateRootTempPath", Any).Invoke(null, null);
-            }
+            ProgramStart.Init();
             // The page a stopped job reached would make Print ask where to continue; no template
             // used last is opened.
             string counter = Path.Combine(Application.StartupPath, "lastcounter.dat");

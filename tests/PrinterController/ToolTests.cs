@@ -25,13 +25,8 @@ namespace Tests.PrinterController
 
         static string Root()
         {
-            Type program = typeof(Frm_Main).Assembly.GetType("Printer.Controller.Program");
-            if (program.GetField("interfaceLanguage").GetValue(null) == null)
-                program.GetField("interfaceLanguage").SetValue(null, new InterfaceLanguage());
-            if (program.GetField("share_Varibale").GetValue(null) == null)
-                program.GetField("share_Varibale").SetValue(null, new Share_Varible());
-            program.GetMethod("GenerateRootTempPath", Any).Invoke(null, null);
-            return (string)program.GetField("RootTempPath").GetValue(null);
+            ProgramStart.Init();
+            return (string)ProgramStart.Program.GetField("RootTempPath").GetValue(null);
         }
 
         static Frm_Main NewMain()
