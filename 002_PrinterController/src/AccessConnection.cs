@@ -22,24 +22,9 @@ namespace Printer.Controller
             return string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Persist Security Info=False;", ConnectionString);
         }
 
-        public override string GetConnectionString()
-        {
-            return ConnectionString;
-        }
-
         public override ConnectionType GetConnectionType()
         {
             return ConnectionType.AccessFile;
-        }
-
-        public override void SetDataSource(string source)
-        {
-            ConnectionString = source;
-        }
-
-        public override void SetDataConnectionType(ConnectionType type)
-        {
-            Connectiontype = type;
         }
 
         public override string GetExtensionConnection()
@@ -71,6 +56,21 @@ namespace Printer.Controller
             return true;
         }
 
+        /// <summary>
+        /// Rows start to start + count - 1 of a table. A table name cannot be a parameter;
+        /// removing ']' keeps it inside the brackets.
+        /// </summary>
+        private DataTable Query(string tbName, int start, int count)
+        {
+            DataTable table = new DataTable();
+            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
+            using (OleDbDataAdapter adapter = new OleDbDataAdapter(string.Format("Select * From [{0}]", (tbName ?? "").Replace("]", string.Empty)), connection))
+            {
+                adapter.Fill(start, count, table);
+            }
+            return table;
+        }
+
         public override DataTable GetDataTableItems(string tbName = "")
         {
             TableName = tbName;
@@ -78,25 +78,7 @@ namespace Printer.Controller
             {
                 return null;
             }
-            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
-            {
-                // A table name cannot be a parameter; removing ']' keeps it inside the brackets.
-                string strSql = string.Format("Select * From [{0}]", (tbName ?? "").Replace("]", string.Empty));
-                connection.Open();
-                using (OleDbDataAdapter adapter = new OleDbDataAdapter(strSql, connection))
-                {
-                    TableData = new DataTable();
-                    adapter.Fill(0, 200000, TableData);
-                }
-                connection.Close();
-            }
-            TotalPage = TableData.Rows.Count;
-            ListColumn.Clear();
-            foreach (DataColumn column in TableData.Columns)
-            {
-                ListColumn.Add(column.Caption);
-            }
-            return TableData;
+            return Loaded(Query(tbName, 0, 200000));
         }
 
         public override DataTable GetData(int page = 0)
@@ -105,27 +87,10 @@ namespace Printer.Controller
             {
                 return null;
             }
-            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
-            {
-                string strSql = string.Format("Select * From [{0}]", (TableName ?? "").Replace("]", string.Empty));
-                connection.Open();
-                CurrentPage = page;
-                Min = CurrentPage * PageNumber;
-                Max = Min + PageNumber;
-                using (OleDbDataAdapter adapter = new OleDbDataAdapter(strSql, connection))
-                {
-                    TableData = new DataTable();
-                    adapter.Fill(Min, PageNumber, TableData);
-                }
-                connection.Close();
-            }
-            TotalPage = TableData.Rows.Count;
-            ListColumn.Clear();
-            foreach (DataColumn column in TableData.Columns)
-            {
-                ListColumn.Add(column.Caption);
-            }
-            return TableData;
+            CurrentPage = page;
+            Min = CurrentPage * PageNumber;
+            Max = Min + PageNumber;
+            return Loaded(Query(TableName, Min, PageNumber));
         }
 
         public override DataTable GetFirstRecord()
@@ -134,18 +99,7 @@ namespace Printer.Controller
             {
                 return null;
             }
-            DataTable first = new DataTable();
-            using (OleDbConnection connection = new OleDbConnection(OleDbString()))
-            {
-                string strSql = string.Format("Select * From [{0}]", (TableName ?? "").Replace("]", string.Empty));
-                connection.Open();
-                using (OleDbDataAdapter adapter = new OleDbDataAdapter(strSql, connection))
-                {
-                    adapter.Fill(0, 1, first);
-                }
-                connection.Close();
-            }
-            return first;
+            return Query(TableName, 0, 1);
         }
 
         public override bool Get_RowCount(string tbName = "")

@@ -103,13 +103,25 @@ namespace Printer.Controller
         #endregion
 
         #region Connection
-        public abstract string GetConnectionString();
+        public virtual string GetConnectionString()
+        {
+            return ConnectionString;
+        }
 
-        public abstract ConnectionType GetConnectionType();
+        public virtual ConnectionType GetConnectionType()
+        {
+            return Connectiontype;
+        }
 
-        public abstract void SetDataSource(string source);
+        public virtual void SetDataSource(string source)
+        {
+            ConnectionString = source;
+        }
 
-        public abstract void SetDataConnectionType(ConnectionType type);
+        public virtual void SetDataConnectionType(ConnectionType type)
+        {
+            Connectiontype = type;
+        }
 
         public abstract string GetExtensionConnection();
 
@@ -192,14 +204,7 @@ namespace Printer.Controller
             {
                 return null;
             }
-            TableData = table.Copy();
-            TotalPage = TableData.Rows.Count;
-            ListColumn.Clear();
-            foreach (DataColumn column in TableData.Columns)
-            {
-                ListColumn.Add(column.Caption);
-            }
-            return TableData;
+            return Loaded(table.Copy());
         }
 
         /// <summary>
@@ -225,6 +230,15 @@ namespace Printer.Controller
             {
                 TableData.ImportRow(table.Rows[i]);
             }
+            return Loaded(TableData);
+        }
+
+        /// <summary>
+        /// Makes table the one loaded last: TableData, its row count and its column captions.
+        /// </summary>
+        protected DataTable Loaded(DataTable table)
+        {
+            TableData = table;
             TotalPage = TableData.Rows.Count;
             ListColumn.Clear();
             foreach (DataColumn column in TableData.Columns)

@@ -20,26 +20,6 @@ namespace Printer.Controller
             Connectiontype = type;
         }
 
-        public override string GetConnectionString()
-        {
-            return ConnectionString;
-        }
-
-        public override ConnectionType GetConnectionType()
-        {
-            return Connectiontype;
-        }
-
-        public override void SetDataSource(string source)
-        {
-            ConnectionString = source;
-        }
-
-        public override void SetDataConnectionType(ConnectionType type)
-        {
-            Connectiontype = type;
-        }
-
         public override string GetExtensionConnection()
         {
             return @"CSV File (*.csv)|*.csv|Text File (*.txt)|*.txt";

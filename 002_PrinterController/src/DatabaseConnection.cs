@@ -52,26 +52,6 @@ namespace Printer.Controller
             return "[" + name.Replace("]", "]]") + "]";
         }
 
-        public override string GetConnectionString()
-        {
-            return ConnectionString;
-        }
-
-        public override ConnectionType GetConnectionType()
-        {
-            return Connectiontype;
-        }
-
-        public override void SetDataSource(string source)
-        {
-            ConnectionString = source;
-        }
-
-        public override void SetDataConnectionType(ConnectionType type)
-        {
-            Connectiontype = type;
-        }
-
         /// <summary>
         /// A server has no file filter.
         /// </summary>
@@ -157,14 +137,7 @@ namespace Printer.Controller
             {
                 return null;
             }
-            TableData = Query(tbName, 0, 200000);
-            TotalPage = TableData.Rows.Count;
-            ListColumn.Clear();
-            foreach (DataColumn column in TableData.Columns)
-            {
-                ListColumn.Add(column.Caption);
-            }
-            return TableData;
+            return Loaded(Query(tbName, 0, 200000));
         }
 
         public override DataTable GetData(int page = 0)
@@ -176,14 +149,7 @@ namespace Printer.Controller
             CurrentPage = page;
             Min = CurrentPage * PageNumber;
             Max = Min + PageNumber;
-            TableData = Query(TableName, Min, PageNumber);
-            TotalPage = TableData.Rows.Count;
-            ListColumn.Clear();
-            foreach (DataColumn column in TableData.Columns)
-            {
-                ListColumn.Add(column.Caption);
-            }
-            return TableData;
+            return Loaded(Query(TableName, Min, PageNumber));
         }
 
         public override DataTable GetFirstRecord()

@@ -314,7 +314,7 @@ namespace Printer.Controller
         /// The data source the template reads (Settings Path, ConnectionType and FileName), or
         /// null when there is none or it cannot be opened.
         /// </summary>
-        private DataTable PrintDataTable()
+        internal DataTable PrintDataTable()
         {
             BaseConnectionAbstract connection = BaseConnectionAbstract.CreateObject(Properties.Settings.Default.Path, Properties.Settings.Default.ConnectionType);
             if (connection == null || !connection.ConnectToDB())
@@ -354,7 +354,7 @@ namespace Printer.Controller
                 }
                 else
                 {
-                    DrawShapeOnPage(shape, null, 0);
+                    TemplateRaster.DrawShape(curGraphs, shape, null, 0);
                 }
             }
             Bitmap layer = new Bitmap(bitmap);
@@ -374,42 +374,16 @@ namespace Printer.Controller
             foreach (int i in dynamicShapes)
             {
                 if (i < picBox_Template.Shapes.Count)
-                    DrawShapeOnPage(picBox_Template.Shapes[i], row, pageIndex);
+                    TemplateRaster.DrawShape(curGraphs, picBox_Template.Shapes[i], row, pageIndex);
             }
             foreach (Shape shape in podShapes)
             {
                 shape.TempleData = podData;
-                DrawShapeOnPage(shape, row, pageIndex);
+                TemplateRaster.DrawShape(curGraphs, shape, row, pageIndex);
             }
             Bitmap page = new Bitmap(bitmap);
             page.SetResolution(bitmap.HorizontalResolution, bitmap.VerticalResolution);
             return page;
-        }
-
-        /// <summary>
-        /// Draws one shape on the page bitmap at the printer resolution: its bounds are taken back
-        /// to unscaled size (and restored after), and it is turned about its centre by its angle.
-        /// </summary>
-        private void DrawShapeOnPage(Shape shape, DataRow row, int count)
-        {
-            Matrix normal = curGraphs.Transform;
-            float xRatio = curGraphs.DpiX / 96.0F;
-            float yRatio = curGraphs.DpiY / 96.0F;
-            Rectangle rect = shape.Bounds;
-            int scale = shape.Scale > 0 ? shape.Scale : 1;
-            shape.Bounds = new Rectangle(rect.X / scale, rect.Y / scale, rect.Width / scale, rect.Height / scale);
-            try
-            {
-                Matrix mat = new Matrix();
-                mat.RotateAt(shape.Angle, new PointF((shape.Bounds.Left + (shape.Bounds.Width / 2)) * xRatio, (shape.Bounds.Top + (shape.Bounds.Height / 2)) * yRatio));
-                curGraphs.Transform = mat;
-                shape.RIPImage(curGraphs, row, count, xRatio, yRatio);
-            }
-            finally
-            {
-                shape.Bounds = rect;
-                curGraphs.Transform = normal;
-            }
         }
 
         /// <summary>

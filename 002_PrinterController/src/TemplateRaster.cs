@@ -38,31 +38,39 @@ namespace Printer.Controller
                 Graphics graphics = Graphics.FromImage(bitmap);
                 graphics.Clear(Color.White);
                 graphics.SmoothingMode = SmoothingMode.AntiAlias;
-                Matrix normal = graphics.Transform;
-                float azDPI = graphics.DpiX / 96.0F;
-                float elDPI = graphics.DpiY / 96.0F;
                 foreach (Shape shape in shapes)
-                {
-                    int scale = shape.Scale < 1 ? 1 : shape.Scale;
-                    Rectangle bounds = shape.Bounds;
-                    shape.Bounds = new Rectangle(bounds.X / scale, bounds.Y / scale, bounds.Width / scale, bounds.Height / scale);
-                    try
-                    {
-                        using (Matrix matrix = new Matrix())
-                        {
-                            matrix.RotateAt(shape.Angle, new PointF((shape.Bounds.Left + shape.Bounds.Width / 2) * azDPI, (shape.Bounds.Top + shape.Bounds.Height / 2) * elDPI));
-                            graphics.Transform = matrix;
-                            shape.RIPImage(graphics, row, count, azDPI, elDPI);
-                        }
-                    }
-                    finally
-                    {
-                        shape.Bounds = bounds;
-                        graphics.Transform = normal;
-                    }
-                }
+                    DrawShape(graphics, shape, row, count);
                 graphics.Dispose();
                 return ConverterImage.ConvertToBitonal(bitmap, 500);
+            }
+        }
+
+        /// <summary>
+        /// Draws one shape at the graphics' resolution (a screen pixel at 96 dpi is dpi / 96
+        /// pixels): its bounds are taken back to zoom 1 (and restored after), and it is turned
+        /// about its centre by its angle.
+        /// </summary>
+        public static void DrawShape(Graphics graphics, Shape shape, DataRow row, int count)
+        {
+            Matrix normal = graphics.Transform;
+            float azDPI = graphics.DpiX / 96.0F;
+            float elDPI = graphics.DpiY / 96.0F;
+            int scale = shape.Scale < 1 ? 1 : shape.Scale;
+            Rectangle bounds = shape.Bounds;
+            shape.Bounds = new Rectangle(bounds.X / scale, bounds.Y / scale, bounds.Width / scale, bounds.Height / scale);
+            try
+            {
+                using (Matrix matrix = new Matrix())
+                {
+                    matrix.RotateAt(shape.Angle, new PointF((shape.Bounds.Left + shape.Bounds.Width / 2) * azDPI, (shape.Bounds.Top + shape.Bounds.Height / 2) * elDPI));
+                    graphics.Transform = matrix;
+                    shape.RIPImage(graphics, row, count, azDPI, elDPI);
+                }
+            }
+            finally
+            {
+                shape.Bounds = bounds;
+                graphics.Transform = normal;
             }
         }
     }

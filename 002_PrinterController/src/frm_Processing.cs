@@ -5,7 +5,6 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Printer.Controller.Common;
-using Printer.Controller.Properties;
 
 namespace Printer.Controller
 {
@@ -55,9 +54,7 @@ namespace Printer.Controller
             dpi = frm.control_dpi > 4 ? 300 : 600;
             try
             {
-                BaseConnectionAbstract connection = BaseConnectionAbstract.CreateObject(Settings.Default.Path, Settings.Default.ConnectionType);
-                if (connection != null && connection.ConnectToDB())
-                    table = connection.GetDataTableItems(Settings.Default.FileName);
+                table = frm.PrintDataTable();
             }
             catch (Exception ex)
             {

@@ -165,16 +165,7 @@ namespace ShapesEditorDll.Shapes
             if (SerialNumber != null && SerialNumber.Length > 0)
                 return SerialNumber[((count % SerialNumber.Length) + SerialNumber.Length) % SerialNumber.Length];
 
-            int repeat = Repeat < 1 ? 1 : Repeat;
-            long step = Math.Abs((long)Step);
-            long index = Math.Max(count, 0) / repeat;
-            long value = Start;
-            if (step != 0)
-            {
-                long values = Math.Abs((long)End - Start) / step + 1;
-                index %= values;
-                value = End >= Start ? Start + index * step : Start - index * step;
-            }
+            long value = Controller.ShareUtils.CounterValue(Start, End, Math.Abs((long)Step), Repeat, End < Start, count);
             return LeadingValue((int)value);
         }
     }

@@ -27,6 +27,22 @@ namespace ShapesEditorDll.Controller
         }
 
         /// <summary>
+        /// Value at print number count (0 = first) of a run from start towards end by step (its
+        /// size), each value printed repeat times, starting again after the end value; a step of
+        /// 0 keeps start.
+        /// </summary>
+        public static long CounterValue(long start, long end, long step, long repeat, bool down, long count)
+        {
+            if (repeat < 1)
+                repeat = 1;
+            long index = Math.Max(count, 0) / repeat;
+            if (step == 0)
+                return start;
+            index %= Math.Abs(end - start) / step + 1;
+            return down ? start - index * step : start + index * step;
+        }
+
+        /// <summary>
         /// Value of a counter token at print number count + offset (0 = first print).
         /// infoCounter holds the token's parts after "COUNTERR_C_": start, end, step, repeat,
         /// minimum length, padding ("Z" leading zeros, "S" leading spaces, "N" trailing spaces)
@@ -48,18 +64,7 @@ namespace ShapesEditorDll.Controller
             // Without a direction letter the counter runs towards its end value.
             bool down = infoCounter.Length > 6 ? infoCounter[6] == "D" : end < start;
 
-            if (repeat < 1)
-                repeat = 1;
-            long index = Math.Max(count + offset, 0) / repeat;
-            long value = start;
-            if (step != 0)
-            {
-                long values = Math.Abs(end - start) / step + 1;
-                index %= values;
-                value = down ? start - index * step : start + index * step;
-            }
-
-            string text = value.ToString();
+            string text = CounterValue(start, end, step, repeat, down, count + offset).ToString();
             if (padding == "Z")
                 text = text.PadLeft(length, '0');
             else if (padding == "S")
