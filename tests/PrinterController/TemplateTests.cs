@@ -37,25 +37,11 @@ namespace Tests.PrinterController
 
         static void Run(Frm_Main main, string method, params object[] args) { main.GetType().GetMethod(method, Any).Invoke(main, args); }
 
-        // Runs act while a timer answers the dialogs it opens: a file dialog gets fileName and its
-        // OK button, a message box is closed and its text returned.
+        // The texts of the message boxes that act opened; file dialogs get fileName.
         static List<string> Answer(Action act, string fileName)
         {
             var said = new List<string>();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f is Frm_Main || f.InvokeRequired || !f.Visible) continue;
-                    ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name != null && f.AcceptButton != null) { name.Text = fileName; f.AcceptButton.PerformClick(); continue; }
-                    said.Add((f.GetType().GetField("msgbox_text", Any)?.GetValue(f) as string) ?? f.Text);
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try { act(); } finally { timer.Stop(); timer.Dispose(); }
+            ProgramStart.Answer(act, fileName, said, f => f is Frm_Main);
             return said;
         }
 

@@ -45,20 +45,7 @@ namespace Tests.PrinterController
         static void Answer(Action act, string fileName = "")
         {
             said.Clear();
-            var timer = new Timer { Interval = 150 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f is Frm_Main || f is frm_Log || f is frm_CaculateInk_v2 || f is frm_CartridgeProfile || f.InvokeRequired || !f.Visible) continue;
-                    ComboBox name = f.Controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                    if (name != null && f.AcceptButton != null) { name.Text = fileName; f.AcceptButton.PerformClick(); continue; }
-                    said.Add((f.GetType().GetField("msgbox_text", Any)?.GetValue(f) as string) ?? f.Text);
-                    f.Close();
-                }
-            };
-            timer.Start();
-            try { act(); } finally { timer.Stop(); timer.Dispose(); }
+            ProgramStart.Answer(act, fileName, said, f => f is Frm_Main || f is frm_Log || f is frm_CaculateInk_v2 || f is frm_CartridgeProfile);
         }
 
         static void Said(string text)
