@@ -127,7 +127,7 @@ namespace Printer.Controller
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Title = "Load File";
-            openFileDialog.Filter = "Text, Excel or Access File ( xls, xlsx, csv, txt, accdb)|*.txt;*.csv;*.xls;*.xlsx;*.accdb";
+            openFileDialog.Filter = "Text, Excel, Access or XML File ( xls, xlsx, csv, txt, accdb, xml)|*.txt;*.csv;*.xls;*.xlsx;*.accdb;*.xml";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 field_model.InsertForm.lbl_Path.Text = openFileDialog.FileName;
@@ -144,6 +144,9 @@ namespace Printer.Controller
                         break;
                     case ".accdb":
                         type = ConnectionType.AccessFile;
+                        break;
+                    case ".xml":
+                        type = ConnectionType.XML;
                         break;
                     default:
                         break;

@@ -390,14 +390,15 @@ namespace Printer.Controller
             lbl_MaxSpeed.Text = Program.interfaceLanguage.updateString("MaxSpeed");
             lbl_Units.Text = Program.interfaceLanguage.updateString("Unit");
             lbl_Direction.Text = Program.interfaceLanguage.updateString("Direction");
-            // Rebuilding the direction list resets the selection to the first entry. The item
+            // Rebuilding the direction list keeps the selected entry (the first when none). The item
             // order must match the index-to-code mapping in GetStrConfigVer2.
+            int direction = cbb_Direction.SelectedIndex;
             cbb_Direction.Items.Clear();
             cbb_Direction.Items.Add(Program.interfaceLanguage.updateString("LeftRight"));
             cbb_Direction.Items.Add(Program.interfaceLanguage.updateString("LeftRightreverse"));
             cbb_Direction.Items.Add(Program.interfaceLanguage.updateString("RightLeft"));
             cbb_Direction.Items.Add(Program.interfaceLanguage.updateString("RightLeftreverse"));
-            cbb_Direction.SelectedIndex = 0;
+            cbb_Direction.SelectedIndex = direction < 0 ? 0 : direction;
             lbl_Drops.Text = Program.interfaceLanguage.updateString("Density");
             lbl_PPI.Text = Program.interfaceLanguage.updateString("ResolutionDPI");
             lbl_SpaceSensor.Text = Program.interfaceLanguage.updateString("PrintingMode");

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Xml;
@@ -41,13 +42,13 @@ namespace Printer.Controller
                 // Values are kept in tenths, so the stored 118 becomes 11.8 and the "#.0" format
                 // gives "11.8", while 20 gives "2.0". SelectedItem only takes effect when this
                 // string equals an entry in the designer list exactly.
-                cbx_Voltage.SelectedItem = (Convert.ToDecimal(C_Voltage) / 10).ToString("#.0");
-                cbx_FirePulse.SelectedItem = ((Decimal)C_FirePulse / 10).ToString("#.0");
+                cbx_Voltage.SelectedItem = (Convert.ToDecimal(C_Voltage) / 10).ToString("#.0", CultureInfo.InvariantCulture);
+                cbx_FirePulse.SelectedItem = ((Decimal)C_FirePulse / 10).ToString("#.0", CultureInfo.InvariantCulture);
             }
             else
             {
-                cbx_Voltage.SelectedItem = (Convert.ToDecimal(S_Voltage) / 10).ToString("#.0");
-                cbx_FirePulse.SelectedItem = ((Decimal)S_FirePulse / 10).ToString("#.0");
+                cbx_Voltage.SelectedItem = (Convert.ToDecimal(S_Voltage) / 10).ToString("#.0", CultureInfo.InvariantCulture);
+                cbx_FirePulse.SelectedItem = ((Decimal)S_FirePulse / 10).ToString("#.0", CultureInfo.InvariantCulture);
             }
         }
 
@@ -93,7 +94,7 @@ namespace Printer.Controller
                 if (this.rd_btn_Water.Checked == true)
                 {
                     // This turns the selection back into tenths, for example "11.8" * 10 = 118.
-                    C_Voltage = Convert.ToInt32(Convert.ToDecimal(cbx_Voltage.SelectedItem.ToString()) * 10);
+                    C_Voltage = Convert.ToInt32(Convert.ToDecimal(cbx_Voltage.SelectedItem.ToString(), CultureInfo.InvariantCulture) * 10);
                 }
                 xtw.WriteString(C_Voltage.ToString());
                 xtw.WriteEndElement();
@@ -102,7 +103,7 @@ namespace Printer.Controller
 
                 if (this.rd_btn_Water.Checked == true)
                 {
-                    C_FirePulse = Convert.ToInt32(Convert.ToDecimal(cbx_FirePulse.SelectedItem.ToString()) * 10);
+                    C_FirePulse = Convert.ToInt32(Convert.ToDecimal(cbx_FirePulse.SelectedItem.ToString(), CultureInfo.InvariantCulture) * 10);
                 }
                 xtw.WriteString(C_FirePulse.ToString());
                 xtw.WriteEndElement();
@@ -111,7 +112,7 @@ namespace Printer.Controller
 
                 if (this.rd_btn_Solvent.Checked == true)
                 {
-                    S_Voltage = Convert.ToInt32(Convert.ToDecimal(cbx_Voltage.SelectedItem.ToString()) * 10);
+                    S_Voltage = Convert.ToInt32(Convert.ToDecimal(cbx_Voltage.SelectedItem.ToString(), CultureInfo.InvariantCulture) * 10);
                 }
                 xtw.WriteString(S_Voltage.ToString());
                 xtw.WriteEndElement();
@@ -120,7 +121,7 @@ namespace Printer.Controller
 
                 if (this.rd_btn_Solvent.Checked == true)
                 {
-                    S_FirePulse = Convert.ToInt32(Convert.ToDecimal(cbx_FirePulse.SelectedItem.ToString()) * 10);
+                    S_FirePulse = Convert.ToInt32(Convert.ToDecimal(cbx_FirePulse.SelectedItem.ToString(), CultureInfo.InvariantCulture) * 10);
                 }
                 xtw.WriteString(S_FirePulse.ToString());
                 xtw.WriteEndElement();
@@ -490,13 +491,13 @@ namespace Printer.Controller
 
                 if (Ink_Type == 0)
                 {
-                    cbx_Voltage.SelectedItem = (Convert.ToDecimal(C_Voltage) / 10).ToString("#.0");
-                    cbx_FirePulse.SelectedItem = ((Decimal)C_FirePulse / 10).ToString("#.0");
+                    cbx_Voltage.SelectedItem = (Convert.ToDecimal(C_Voltage) / 10).ToString("#.0", CultureInfo.InvariantCulture);
+                    cbx_FirePulse.SelectedItem = ((Decimal)C_FirePulse / 10).ToString("#.0", CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    cbx_Voltage.SelectedItem = (Convert.ToDecimal(S_Voltage) / 10).ToString("#.0");
-                    cbx_FirePulse.SelectedItem = ((Decimal)S_FirePulse / 10).ToString("#.0");
+                    cbx_Voltage.SelectedItem = (Convert.ToDecimal(S_Voltage) / 10).ToString("#.0", CultureInfo.InvariantCulture);
+                    cbx_FirePulse.SelectedItem = ((Decimal)S_FirePulse / 10).ToString("#.0", CultureInfo.InvariantCulture);
                 }
             }
         }
@@ -509,13 +510,13 @@ namespace Printer.Controller
 
                 if (Ink_Type == 0)
                 {
-                    cbx_Voltage.SelectedItem = (Convert.ToDecimal(C_Voltage) / 10).ToString("#.0");
-                    cbx_FirePulse.SelectedItem = ((Decimal)C_FirePulse / 10).ToString("#.0");
+                    cbx_Voltage.SelectedItem = (Convert.ToDecimal(C_Voltage) / 10).ToString("#.0", CultureInfo.InvariantCulture);
+                    cbx_FirePulse.SelectedItem = ((Decimal)C_FirePulse / 10).ToString("#.0", CultureInfo.InvariantCulture);
                 }
                 else
                 {
-                    cbx_Voltage.SelectedItem = (Convert.ToDecimal(S_Voltage) / 10).ToString("#.0");
-                    cbx_FirePulse.SelectedItem = ((Decimal)S_FirePulse / 10).ToString("#.0");
+                    cbx_Voltage.SelectedItem = (Convert.ToDecimal(S_Voltage) / 10).ToString("#.0", CultureInfo.InvariantCulture);
+                    cbx_FirePulse.SelectedItem = ((Decimal)S_FirePulse / 10).ToString("#.0", CultureInfo.InvariantCulture);
                 }
             }
         }

@@ -141,16 +141,19 @@ namespace Tests.PrinterController
             }
         }
 
-        [Fact]
-        public void Data_field_placed_through_the_data_tab_shows_the_first_row()
+        [Theory]
+        [InlineData("field.csv", "Name,Code\nAlpha,A-100\nBravo,B-200\nCharlie,C-300\n", "CSVFile")]
+        // an XML file: a root with repeated row elements
+        [InlineData("field.xml", "<Items><Item><Name>Alpha</Name><Code>A-100</Code></Item><Item><Name>Bravo</Name><Code>B-200</Code></Item><Item><Name>Charlie</Name><Code>C-300</Code></Item></Items>", "XML")]
+        public void Data_field_placed_through_the_data_tab_shows_the_first_row(string name, string text, string type)
         {
-            string csv = Csv("field.csv", "Name,Code\nAlpha,A-100\nBravo,B-200\nCharlie,C-300\n");
+            string csv = Csv(name, text);
             using (Frm_Main main = NewMain())
             {
                 FieldBlockShape field = PlaceField(main, csv, "Item <<Name>>");
                 Assert.Equal("Item Alpha", field.Content);
                 Assert.Equal(csv, field.PathFile);
-                Assert.Equal("CSVFile", field.ConnectionType);
+                Assert.Equal(type, field.ConnectionType);
                 Assert.Equal(3, main.field_count);
             }
         }

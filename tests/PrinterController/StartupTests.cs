@@ -107,6 +107,9 @@ namespace Tests.PrinterController
                     Assert.NotEqual(saved, Shown(main));
                     main.Load_Config(name);
                     Assert.Equal(saved, Shown(main));
+                    // Frm_Main_Load and a language switch rebuild the texts and lists.
+                    main.UpdateInterface();
+                    Assert.Equal(saved, Shown(main));
                 }
                 finally
                 {

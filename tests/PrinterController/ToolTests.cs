@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -172,6 +173,10 @@ namespace Tests.PrinterController
                         Assert.Equal("Time,Error,User login|,Start print faied,carl", string.Join("|", Enumerable.Range(1, 2).Select(r =>
                             string.Join(",", Enumerable.Range(1, 3).Select(c => r == 2 && c == 1 ? "" : sheet.Cells[r, c].Text)))));
                     }
+                    // The login log is empty now: its tab has nothing to export.
+                    Grid("dtgUserLogin", 2);
+                    Answer(() => Get<Button>(log, "btnExport").PerformClick());
+                    Assert.Equal(new[] { "Data Is Empty" }, said);
                 }
             }
             finally
@@ -187,6 +192,7 @@ namespace Tests.PrinterController
         {
             string file = Path.Combine(Application.StartupPath, "XML_File", "Cartridge.xml");
             string before = File.ReadAllText(file);
+            CultureInfo culture = CultureInfo.CurrentCulture;
             // F12 opens the profile as a dialog; act runs in it once it shows.
             void F12(Frm_Main main, Action<frm_CartridgeProfile> act)
             {
@@ -206,6 +212,8 @@ namespace Tests.PrinterController
                 {
                     string shown = null;
                     main.Show();
+                    // As after switching the language to German: "11,8" is 11.8 in this culture.
+                    CultureInfo.CurrentCulture = new CultureInfo("de");
                     F12(main, f => { Get<ComboBox>(f, "cbx_Voltage").SelectedItem = "10.4"; f.btn_OKSerial.PerformClick(); });
                     // The dialog gives the main form back when it closes.
                     Assert.True(main.Enabled);
@@ -226,6 +234,7 @@ namespace Tests.PrinterController
             }
             finally
             {
+                CultureInfo.CurrentCulture = culture;
                 File.WriteAllText(file, before);
                 frm_CartridgeProfile.Load_Cartridge();
             }

@@ -103,46 +103,46 @@ namespace Printer.Controller.Views
             try
             {
                 
-                // Captions are set on the shared table and used as headers in the sheet. The tab
-                // index selects the column layout, so tab 0 needs a six-column table.
-                if (tbLog.SelectedIndex == 0)
-                {  
-                    table.Columns[0].Caption = "Time";
-                    table.Columns[1].Caption = "Template Name";
-                    table.Columns[2].Caption = "Created by";
-                    table.Columns[3].Caption = "Edited by";
-                    table.Columns[4].Caption = "Printed page";
-                    table.Columns[5].Caption = "Login by";
-                    title = "PrintingHistory";
-                }
-                else if(tbLog.SelectedIndex==1)
-                {
-                    table.Columns[0].Caption = "Time";
-                    // WriteLogError writes Time, Error, UserLogin in that order.
-                    table.Columns[1].Caption = "Error";
-                    table.Columns[2].Caption = "User login";
-                    title = "LogError";
-                }
-                else
-                {
-                    table.Columns[0].Caption = "Time login";
-                    table.Columns[1].Caption = "User login";
-                    table.Columns[2].Caption = "Action";
-                    table.Columns[3].Caption = "Time logout";
-                    title = "LogUser";
-                }
-
-                var saveFileDialog1 = new SaveFileDialog();
-                // Month and day are not zero-padded, so different dates can produce the same name.
-                // For example, month 1 with day 12 and month 11 with day 2 both give "112".
-                saveFileDialog1.FileName = string.Format("{0}{1}{2} - {3}", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,title);
-                saveFileDialog1.Filter = "ExcelFiles(*.xls)|*.xls|ExcelFiles(*.xlsx)|*.xlsx";
-                saveFileDialog1.FilterIndex = 1;
-                
                 // The dialog only appears when a log with rows has been loaded. A null or empty
                 // table shows a message instead.
                 if (table != null && table.Rows.Count>0)
                 {
+                    // Captions are set on the shared table and used as headers in the sheet. The tab
+                    // index selects the column layout, so tab 0 needs a six-column table.
+                    if (tbLog.SelectedIndex == 0)
+                    {  
+                        table.Columns[0].Caption = "Time";
+                        table.Columns[1].Caption = "Template Name";
+                        table.Columns[2].Caption = "Created by";
+                        table.Columns[3].Caption = "Edited by";
+                        table.Columns[4].Caption = "Printed page";
+                        table.Columns[5].Caption = "Login by";
+                        title = "PrintingHistory";
+                    }
+                    else if(tbLog.SelectedIndex==1)
+                    {
+                        table.Columns[0].Caption = "Time";
+                        // WriteLogError writes Time, Error, UserLogin in that order.
+                        table.Columns[1].Caption = "Error";
+                        table.Columns[2].Caption = "User login";
+                        title = "LogError";
+                    }
+                    else
+                    {
+                        table.Columns[0].Caption = "Time login";
+                        table.Columns[1].Caption = "User login";
+                        table.Columns[2].Caption = "Action";
+                        table.Columns[3].Caption = "Time logout";
+                        title = "LogUser";
+                    }
+
+                    var saveFileDialog1 = new SaveFileDialog();
+                    // Month and day are not zero-padded, so different dates can produce the same name.
+                    // For example, month 1 with day 12 and month 11 with day 2 both give "112".
+                    saveFileDialog1.FileName = string.Format("{0}{1}{2} - {3}", DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day,title);
+                    saveFileDialog1.Filter = "ExcelFiles(*.xls)|*.xls|ExcelFiles(*.xlsx)|*.xlsx";
+                    saveFileDialog1.FilterIndex = 1;
+                
                     if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                     {
                         // The extension is lowercased so ".XLSX" matches the cases below. Any
@@ -247,6 +247,7 @@ namespace Printer.Controller.Views
 
         private void ReadLogfile(string filename, DataGridView datagridview)
         {
+            table = null;
             try
             {
                 // The separator is added before Combine so the file lands inside RootTempPath,
@@ -258,8 +259,8 @@ namespace Printer.Controller.Views
                     dataset.ReadXml(stream);
                     datagridview.DataSource = dataset;
                     // The export always works on this field, which holds the first table of
-                    // whichever log was loaded last. Switching tabs replaces it, and it stays null
-                    // until a load succeeds.
+                    // the log loaded last. Switching tabs replaces it, and it stays null when
+                    // that tab's log can't be read.
                     table = dataset.Tables[0];
                     datagridview.DataMember = dataset.Tables[0].TableName;
                     // This assumes every log has at least three columns. With fewer, the indexer
