@@ -15,6 +15,7 @@ namespace Printer.Controller
         {
             ConnectionString = Path;
             Connectiontype = ConnectionType.AccessFile;
+            RowLimit = 200000;
         }
 
         private string OleDbString()
@@ -60,7 +61,7 @@ namespace Printer.Controller
         /// Rows start to start + count - 1 of a table. A table name cannot be a parameter;
         /// removing ']' keeps it inside the brackets.
         /// </summary>
-        private DataTable Query(string tbName, int start, int count)
+        protected override DataTable Rows(string tbName, int start, int count)
         {
             DataTable table = new DataTable();
             using (OleDbConnection connection = new OleDbConnection(OleDbString()))
@@ -69,37 +70,6 @@ namespace Printer.Controller
                 adapter.Fill(start, count, table);
             }
             return table;
-        }
-
-        public override DataTable GetDataTableItems(string tbName = "")
-        {
-            TableName = tbName;
-            if (Connectionstate == ConnectionState.Broken)
-            {
-                return null;
-            }
-            return Loaded(Query(tbName, 0, 200000));
-        }
-
-        public override DataTable GetData(int page = 0)
-        {
-            if (Connectionstate == ConnectionState.Broken)
-            {
-                return null;
-            }
-            CurrentPage = page;
-            Min = CurrentPage * PageNumber;
-            Max = Min + PageNumber;
-            return Loaded(Query(TableName, Min, PageNumber));
-        }
-
-        public override DataTable GetFirstRecord()
-        {
-            if (Connectionstate == ConnectionState.Broken)
-            {
-                return null;
-            }
-            return Query(TableName, 0, 1);
         }
 
         public override bool Get_RowCount(string tbName = "")

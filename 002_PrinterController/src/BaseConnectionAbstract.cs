@@ -190,7 +190,33 @@ namespace Printer.Controller
         }
 
         /// <summary>
-        /// Loads one table (a copy of it) into TableData and its captions into ListColumn.
+        /// Most rows GetDataTableItems loads. The file sources are read whole; the sources read
+        /// a query at a time (Access, database servers) set 200,000.
+        /// </summary>
+        protected int RowLimit = int.MaxValue;
+
+        /// <summary>
+        /// Rows start to start + count - 1 of a table (those there are), in a table of its
+        /// columns; null when there is no such table. The file sources take them from the read
+        /// source; Access and the database servers query them.
+        /// </summary>
+        protected virtual DataTable Rows(string tbName, int start, int count)
+        {
+            DataTable table = FindTable(tbName);
+            if (table == null)
+            {
+                return null;
+            }
+            DataTable rows = table.Clone();
+            for (int i = start; i - start < count && i < table.Rows.Count; i++)
+            {
+                rows.ImportRow(table.Rows[i]);
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// Loads one table (up to RowLimit rows) into TableData and its captions into ListColumn.
         /// </summary>
         public virtual DataTable GetDataTableItems(string tbName = "")
         {
@@ -199,12 +225,8 @@ namespace Printer.Controller
             {
                 return null;
             }
-            DataTable table = FindTable(tbName);
-            if (table == null)
-            {
-                return null;
-            }
-            return Loaded(table.Copy());
+            DataTable table = Rows(tbName, 0, RowLimit);
+            return table == null ? null : Loaded(table);
         }
 
         /// <summary>
@@ -217,20 +239,11 @@ namespace Printer.Controller
             {
                 return null;
             }
-            DataTable table = FindTable(TableName);
-            if (table == null)
-            {
-                return null;
-            }
             CurrentPage = page;
             Min = CurrentPage * PageNumber;
             Max = Min + PageNumber;
-            TableData = table.Clone();
-            for (int i = Min; i < Max && i < table.Rows.Count; i++)
-            {
-                TableData.ImportRow(table.Rows[i]);
-            }
-            return Loaded(TableData);
+            DataTable table = Rows(TableName, Min, PageNumber);
+            return table == null ? null : Loaded(table);
         }
 
         /// <summary>
@@ -254,17 +267,11 @@ namespace Printer.Controller
         /// </summary>
         public virtual DataTable GetFirstRecord()
         {
-            DataTable table = FindTable(TableName);
-            if (table == null)
+            if (Connectionstate == ConnectionState.Broken)
             {
                 return null;
             }
-            DataTable first = table.Clone();
-            if (table.Rows.Count > 0)
-            {
-                first.ImportRow(table.Rows[0]);
-            }
-            return first;
+            return Rows(TableName, 0, 1);
         }
 
         public virtual long GetRowCount()

@@ -19,6 +19,7 @@ namespace Printer.Controller
         {
             ConnectionString = connectionString;
             Connectiontype = type;
+            RowLimit = 200000;
         }
 
         private DbProviderFactory Factory()
@@ -114,7 +115,7 @@ namespace Printer.Controller
             return true;
         }
 
-        private DataTable Query(string tbName, int start, int count)
+        protected override DataTable Rows(string tbName, int start, int count)
         {
             DataTable table = new DataTable(tbName);
             using (DbConnection connection = Open())
@@ -128,37 +129,6 @@ namespace Printer.Controller
                 }
             }
             return table;
-        }
-
-        public override DataTable GetDataTableItems(string tbName = "")
-        {
-            TableName = tbName;
-            if (Connectionstate == ConnectionState.Broken)
-            {
-                return null;
-            }
-            return Loaded(Query(tbName, 0, 200000));
-        }
-
-        public override DataTable GetData(int page = 0)
-        {
-            if (Connectionstate == ConnectionState.Broken)
-            {
-                return null;
-            }
-            CurrentPage = page;
-            Min = CurrentPage * PageNumber;
-            Max = Min + PageNumber;
-            return Loaded(Query(TableName, Min, PageNumber));
-        }
-
-        public override DataTable GetFirstRecord()
-        {
-            if (Connectionstate == ConnectionState.Broken)
-            {
-                return null;
-            }
-            return Query(TableName, 0, 1);
         }
 
         public override bool Get_RowCount(string tbName = "")
