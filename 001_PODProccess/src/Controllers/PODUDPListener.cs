@@ -103,6 +103,7 @@ namespace PODProccess.Controllers
                 if (receivingUdpClient != null)
                 {
                     receivingUdpClient.Close();
+                    receivingUdpClient = null;
                     listenerUDP.Abort();
                 }
             }
