@@ -226,19 +226,21 @@ namespace Printer.Controller
 
         public void LostFocus_Textbox(FieldBlock_Model field_model)
         {
-            // Non-numeric text makes Convert.ToInt32 throw. With no data loaded, TotalPages is 0,
+            // Non-numeric text keeps the current page. With no data loaded, TotalPages is 0,
             // so a too-large entry moves to page 0 and the grid empties.
-            if (Convert.ToInt32(field_model.InsertForm.txt_Page.Text) > TotalPages)
+            int page;
+            if (!int.TryParse(field_model.InsertForm.txt_Page.Text, out page)) page = currentPageIndex;
+            if (page > TotalPages)
             {
                 field_model.InsertForm.txt_Page.Text = TotalPages.ToString();
                 currentPageIndex = TotalPages;
             }
-            else if (Convert.ToInt32(field_model.InsertForm.txt_Page.Text) < 1)
+            else if (page < 1)
             {
                 field_model.InsertForm.txt_Page.Text = "1";
                 currentPageIndex = 1;
             }
-            else currentPageIndex = Convert.ToInt32(field_model.InsertForm.txt_Page.Text);
+            else currentPageIndex = page;
             ReachedPage(currentPageIndex, field_model);
         }
         //Processing richtextbox's text 
@@ -392,12 +394,17 @@ namespace Printer.Controller
                     {
                         string[] splitString = { "<<", ">>", "_" };
                         // Underscores are turned into "+" before the split and back afterwards, so
-                        // a column header that contains "_" survives as one word. Any "_" in the
-                        // line therefore no longer splits it, and lineWords normally holds a
-                        // single entry.
+                        // a column header that contains "_" survives as one word. Only when the
+                        // whole token matches no column is it split on "_" into column and format.
                         string replaceStrTmp = line.Replace("_", "+");
                         string[] lineWords = replaceStrTmp.Split(splitString, StringSplitOptions.RemoveEmptyEntries);
                         string lineWords1 = lineWords[0].Replace("+", "_");
+                        string[] splitWords = line.Split(splitString, StringSplitOptions.RemoveEmptyEntries);
+                        if (splitWords.Length > 1 && !dgv.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == lineWords1))
+                        {
+                            lineWords = splitWords;
+                            lineWords1 = lineWords[0];
+                        }
                         bool flag = false;
                         foreach (DataGridViewColumn col in dgv.Columns)
                         {
