@@ -7,6 +7,7 @@ namespace Printer.Controller
 {
     public partial class frm_Insert : Form
     {
+        private readonly List<TabPage> hiddenTabPages = new List<TabPage>();
 
         /// <summary>
         /// 
@@ -25,24 +26,25 @@ namespace Printer.Controller
         void setTabVisibility(string title, bool visible)
         {
 
-            // Each branch returns early based on whether pa_Landr1 or pa_Landr2 sits in
-            // tabControl1, not on the page named by title, so the title is only used for the add
-            // or remove that follows.
+            // Each branch returns early based on whether a page named by title sits in
+            // tbc_TextArrayStyle; pages hidden here are kept in hiddenTabPages so they can be
+            // shown again.
             if (visible)
             {
 
                 //check to see if the page is already visible
-                if (tabControl1.TabPages.IndexOf(tabControl1.TabPages.Cast<TabPage>().AsEnumerable().FirstOrDefault(item => item == pa_Landr1)) > -1)
+                if (tbc_TextArrayStyle.TabPages.Cast<TabPage>().Any(item => item.Text == title))
                 {
                     return;
                 }
                 // Pages are matched by exact, case-sensitive Text; every page whose title matches
                 // is affected, not just the first.
-                foreach (TabPage page in tbc_TextArrayStyle.TabPages)
+                foreach (TabPage page in hiddenTabPages.ToList())
                 {
                     if (page.Text == title & tbc_TextArrayStyle.TabPages.IndexOf(tbc_TextArrayStyle.TabPages.Cast<TabPage>().FirstOrDefault(item => item == page)) == -1)
                     {
                         tbc_TextArrayStyle.TabPages.Add(page);
+                        hiddenTabPages.Remove(page);
                         
                     }
                 }
@@ -51,7 +53,7 @@ namespace Printer.Controller
             else
             {
                 //check to see if the page is already hidden
-                if (tabControl1.TabPages.IndexOf(tabControl1.TabPages.Cast<TabPage>().AsEnumerable().FirstOrDefault(item => item == pa_Landr2)) == -1)
+                if (!tbc_TextArrayStyle.TabPages.Cast<TabPage>().Any(item => item.Text == title))
                 {
                     return;
                 }
@@ -62,6 +64,7 @@ namespace Printer.Controller
                     if (page.Text == title)
                     {
                         tbc_TextArrayStyle.TabPages.Remove(page);
+                        hiddenTabPages.Add(page);
                     }
                 }
             }
