@@ -189,9 +189,9 @@ namespace Printer.Controller
                                 this.nud_Before.Value = Convert.ToDecimal(element.DelayBefore);
                                 this.nud_After.Value = Convert.ToDecimal(element.DelayAfter);
 
-                                // In this branch the label is parsed as an integer, so a decimal
-                                // speed text throws and stops the open.
-                                if (Convert.ToInt32(this.lbl_SpeedValue.Text) >= Convert.ToInt32(TachSo(this.txt_MaxSpeed.Text)))
+                                // In this branch the label is also parsed as a float and truncated
+                                // before the comparison.
+                                if ((int)float.Parse(this.lbl_SpeedValue.Text) >= Convert.ToInt32(TachSo(this.txt_MaxSpeed.Text)))
                                     this.lbl_Speed_.BackColor = Color.Red;
                                 else
                                     this.lbl_Speed_.BackColor = Color.Transparent;
@@ -300,7 +300,7 @@ namespace Printer.Controller
                                         // fieldName empty and fieldName[0] throws, which the outer
                                         // catch turns into a failed open.
                                         string[] fieldName = fieldstruct.NameField.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
-                                        if (dt.Columns.Contains(fieldName[0]))
+                                        if (dt.Columns.Contains(fieldName[0]) && dt.Rows.Count > 0)
                                         {
                                             string[] cultureTypes1 = CultureInfo.GetCultureInfo("en-US").DateTimeFormat.GetAllDateTimePatterns();
                                             string[] cultureTypes2 = CultureInfo.GetCultureInfo("en-AU").DateTimeFormat.GetAllDateTimePatterns();
@@ -326,15 +326,14 @@ namespace Printer.Controller
                                             else
                                             {
                                                 // Only the first data row is used for the preview;
-                                                // if the source is empty, dt.Rows[0] throws and the
-                                                // open is aborted.
+                                                // an empty source adds no text for this field.
                                                 fieldText += dt.Rows[0][fieldName[0]];
                                             }
 
 
                                         }
                                     }
-                                    else if (fieldstruct.TypeField == 'F' && dt.Columns.Contains(fieldstruct.NameField))
+                                    else if (fieldstruct.TypeField == 'F' && dt.Columns.Contains(fieldstruct.NameField) && dt.Rows.Count > 0)
                                         fieldText += dt.Rows[0][fieldstruct.NameField];
                                     else if (fieldstruct.TypeField == 'D')
                                     {
@@ -579,7 +578,7 @@ namespace Printer.Controller
             if (_PODListener != null)
             {
                 // Handlers are removed before the old listener is dropped so it can no longer
-                // raise events into this form; it is not disconnected here.
+                // raise events into this form; it is disconnected before being dropped.
                 _PODListener.ReceiveDataEvent -= ProcessPODData;
                 _PODListener.ReceiveInvalidEvent -= PODListener_ReceiveInvalidEvent;
                 _PODListener.ReceiveStartEvent -= PODListener_ReceiveStartEvent;
@@ -587,6 +586,7 @@ namespace Printer.Controller
                 _PODListener.ReceiveInkLevelEvent -= PODListener_ReceiveInkLevelEvent;
                 _PODListener.ReceivePrintedPageEvent -= PODListener_ReceivePrintedPageEvent;
                 _PODListener.ReceiveSpeedEvent -= PODListener_ReceiveSpeedEvent;
+                _PODListener.Disconnect();
                 _PODListener = null;
             }
 
