@@ -456,6 +456,9 @@ namespace Printer.Controller
                                                 StringShape newstid = copyShape as StringShape;
                                                 deletedShapes.Add(new StringShape(new Point(newstid.Location.X, newstid.Location.Y), newstid.Text, newstid.TextFont, newstid.TextFormat, newstid.Size, newstid.AddBarcode, newstid.IsBarcode, newstid.Angle, newstid.InvalidBarcode, newstid.Mask));
                                                 break;
+                                            case "ShiftCodeShape":
+                                                deletedShapes.Add(copyShape.Clone());
+                                                break;
                                         }
                                         // The canvas deletion runs for every selected shape,
                                         // including types with no snapshot.
