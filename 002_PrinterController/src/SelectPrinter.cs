@@ -82,10 +82,10 @@ namespace Printer.Controller
         {
             StreamReader sr = new StreamReader("Printer.txt");
             string line;
+            newlineS = "";
             while ((line = sr.ReadLine()) != null)
             {
-                // newlineS is a field and is never cleared, so a second save in the same form
-                // rewrites earlier content twice.
+                // newlineS is a field and is cleared at the start of each save.
                 newlineS = newlineS + line + "\r\n";
             }
             newlineS = newlineS + serial;
