@@ -506,9 +506,9 @@ namespace Printer.Controller
         /// <returns></returns>
         public bool SaveShape(SerialNumber_Model serial_Model, Barcode_Model barcode_Model)
         {
-            // SelectedItem is null when the font name was typed and not picked, and ToString would
-            // then throw.
-            serial_Model.StringFont = new Font(serial_Model.InsertForm.cbb_FontSerial.SelectedItem.ToString(), (float)serial_Model.InsertForm.nud_FontSize.Value, FontStyle.Regular);
+            // The font name is read from the box text, so a name typed and not picked is used as
+            // well.
+            serial_Model.StringFont = new Font(serial_Model.InsertForm.cbb_FontSerial.Text, (float)serial_Model.InsertForm.nud_FontSize.Value, FontStyle.Regular);
 
             serial_Model.Data.Repeat = (int)serial_Model.InsertForm.nud_Repeat.Value;
             // Options are copied from the form before the mode check, so add and edit both save
