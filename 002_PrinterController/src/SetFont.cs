@@ -130,13 +130,13 @@ namespace Printer.Controller
         public void FontSizeCustomize(ToolStripComboBox cb, RichTextBox rtb)
         {
             // Input is reduced to "N pt" by cutting at the first space, "p" or "t". For example,
-            // "12pt" becomes "12 pt". Empty input becomes "0 pt".
+            // "12pt" becomes "12 pt". Empty input becomes "1 pt".
             if (cb.Text != "0")
             {
                 if (cb.Text.IndexOf(" ") != -1) cb.Text = cb.Text.Substring(0, cb.Text.IndexOf(" ")) + " pt";
                 else if (cb.Text.IndexOf("p") != -1) cb.Text = cb.Text.Substring(0, cb.Text.IndexOf("p")) + " pt";
                 else if (cb.Text.IndexOf("t") != -1) cb.Text = cb.Text.Substring(0, cb.Text.IndexOf("t")) + " pt";
-                else if (cb.Text.Length == 0) cb.Text = "0 pt";
+                else if (cb.Text.Length == 0) cb.Text = "1 pt";
                 else cb.Text = cb.Text + " pt";
                 // Convert.ToInt16 throws on a non-numeric number part. A parsed size of 0 makes
                 // the Font constructor throw.
@@ -157,11 +157,12 @@ namespace Printer.Controller
         /// <param name="rtb">Label</param>
         public void FontSizeCustomize(ToolStripComboBox cb, Label rtb)
         {
-            // Unlike the RichTextBox overload, this one has no guard against "0".
+            // Like the RichTextBox overload, a bare "0" is raised to 1 pt.
+            if (cb.Text == "0") cb.Text = "1 pt";
             if (cb.Text.IndexOf(" ") != -1) cb.Text = cb.Text.Substring(0, cb.Text.IndexOf(" ")) + " pt";
             else if (cb.Text.IndexOf("p") != -1) cb.Text = cb.Text.Substring(0, cb.Text.IndexOf("p")) + " pt";
             else if (cb.Text.IndexOf("t") != -1) cb.Text = cb.Text.Substring(0, cb.Text.IndexOf("t")) + " pt";
-            else if (cb.Text.Length == 0) cb.Text = "0 pt";
+            else if (cb.Text.Length == 0) cb.Text = "1 pt";
             else cb.Text = cb.Text + " pt";
             rtb.Font = new System.Drawing.Font(rtb.Font.Name, Convert.ToInt16(cb.Text.Substring(0, cb.Text.IndexOf(" "))), rtb.Font.Style);
         }
