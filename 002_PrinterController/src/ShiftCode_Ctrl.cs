@@ -29,10 +29,12 @@ namespace Printer.Controller
             }
             shiftcode_Model.Data = new ShiftCode_cls(strData, date);
             // The size is the integer before the first space in the size box, so "12 pt" gives 12.
-            // With no space, IndexOf returns -1 and Substring throws.
+            // With no space, the whole text is taken as the size.
+            string strFontSize = shiftcode_Model.InsertForm.cbbS_FontSize.Text;
+            int intSpace = strFontSize.IndexOf(" ");
             shiftcode_Model.StringFont =
             new System.Drawing.Font(shiftcode_Model.InsertForm.cbbS_FontFamily.SelectedItem.ToString(),
-                                     (float)System.Convert.ToInt16( shiftcode_Model.InsertForm.cbbS_FontSize.Text.Substring(0, shiftcode_Model.InsertForm.cbbS_FontSize.Text.IndexOf(" "))),
+                                     (float)System.Convert.ToInt16( strFontSize.Substring(0, intSpace < 0 ? strFontSize.Length : intSpace)),
                                      shiftcode_Model.InsertForm.lb_ShiftCode.Font.Style);
 
             // The button caption decides between creating and saving. If neither caption matches,
