@@ -330,7 +330,7 @@ namespace Printer.Controller
                         {
                             Controllers.CartridgeInfo.Status = Controllers.CartridgeInfo.CartridgeStatus.Ready;
                         }
-                        if (MessFromPrinter.Length > 8)
+                        if (MessFromPrinter.Length > 9)
                         {
                             b = MessFromPrinter.Substring(7, 3);
                             DropSize = Convert.ToInt32(b) / 10;
