@@ -83,7 +83,7 @@ namespace Printer.Controller.Views
             {
                 return new LabelConfig();
             }
-            using (FileStream fileStream = new FileStream(path, FileMode.Open))
+            using (FileStream fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 XmlSerializer x = new XmlSerializer(typeof(LabelConfig));
                 XmlReaderSettings settings = new XmlReaderSettings();
@@ -227,6 +227,7 @@ namespace Printer.Controller.Views
             this.Padding = new System.Windows.Forms.Padding(2);
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Loading";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Frm_Loading_FormClosing);
             this.tbl_Loading.ResumeLayout(false);
             this.tbl_Loading.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pic_Loading)).EndInit();
