@@ -111,8 +111,8 @@ namespace Printer.Controller.Views.UserControls {
             barcode.AztecShallEnforceBinaryEncoding = System.Convert.ToBoolean(chbEnforceBinaryCoding.Checked);
 
             barcode.AztecIsStructuredAppendActive = System.Convert.ToBoolean(chbIsStructureAppendActive.Checked);
-            barcode.AztecStructuredAppendTotal = System.Convert.ToChar(txtNumberAllSymbol.Text[0]);
-            barcode.AztecStructuredAppendIndex = System.Convert.ToChar(txtIndexSymbol.Text[0]);
+            barcode.AztecStructuredAppendTotal = txtNumberAllSymbol.Text.Length > 0 ? System.Convert.ToChar(txtNumberAllSymbol.Text[0]) : barcode.AztecStructuredAppendTotal;
+            barcode.AztecStructuredAppendIndex = txtIndexSymbol.Text.Length > 0 ? System.Convert.ToChar(txtIndexSymbol.Text[0]) : barcode.AztecStructuredAppendIndex;
             barcode.AztecStructuredAppendMsgID = System.Convert.ToString(txtMessageID.Text);
 
             barcode.AztecErrCorrection = System.Convert.ToInt32(calErrorCorrection.Value);
