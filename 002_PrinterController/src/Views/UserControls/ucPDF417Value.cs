@@ -116,7 +116,11 @@ namespace Printer.Controller.Views.UserControls
                 
 			    if (txtTimeStampOptions.Text != "") 
 			    { 
-				    barcode.MaPDF417TimeStamp = Convert.ToInt32( txtTimeStampOptions.Text); 
+				    int timeStamp;
+				    if (int.TryParse(txtTimeStampOptions.Text, out timeStamp))
+				    {
+				        barcode.MaPDF417TimeStamp = timeStamp;
+				    }
 			    }
 
                 barcode.MaPDF417Sender = txtSenderOptions.Text;
@@ -124,12 +128,20 @@ namespace Printer.Controller.Views.UserControls
 
 			    if (txtFileSizeOptions.Text != "") 
 			    { 
-				    barcode.MaPDF417FileSize = Convert.ToInt32( txtFileSizeOptions.Text);
+				    int fileSize;
+				    if (int.TryParse(txtFileSizeOptions.Text, out fileSize))
+				    {
+				        barcode.MaPDF417FileSize = fileSize;
+				    }
 			    }
 
 			    if (txtCheckSumOptions.Text != "") 
 			    { 
-				    barcode.MaPDF417CheckSumCCITT16 = Convert.ToInt32( txtCheckSumOptions.Text); 
+				    int checkSum;
+				    if (int.TryParse(txtCheckSumOptions.Text, out checkSum))
+				    {
+				        barcode.MaPDF417CheckSumCCITT16 = checkSum;
+				    }
 			    }
 
 			    return barcode;
