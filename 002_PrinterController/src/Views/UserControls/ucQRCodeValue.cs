@@ -222,10 +222,11 @@ namespace Printer.Controller.Views.UserControls
             initLanguage();
         }
         /// <summary>
-        /// Program.interfaceLanguage is used here without the null check that initControls applies.
+        /// Program.interfaceLanguage is checked for null here, as initControls does.
         /// </summary>
         private void initLanguage()
         {
+            if (Program.interfaceLanguage == null) return;
             lbl_SymbolSize.Text = Program.interfaceLanguage.updateString("SymbolSize");
             lbl_ErrorCorrection.Text = Program.interfaceLanguage.updateString("ErrorCorrection");
             lbl_mask.Text = Program.interfaceLanguage.updateString("Mask");
