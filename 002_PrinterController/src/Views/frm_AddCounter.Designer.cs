@@ -422,6 +422,8 @@ namespace Printer.Controller.Views
 				string[] delimiters = new string[] { "<<", ">>", "_" };
 				string[] words = selectString.Split(delimiters, StringSplitOptions.RemoveEmptyEntries);
 				int index = frmInsert.rich_TextContent.SelectionStart;
+				// The start value is read before the selection is removed, so a bad one leaves the text as it was.
+				Convert.ToInt32(words[0] == "COUNTERR" && rbt_Increase.Checked ? txt_Increase.Text : txt_Decrease.Text);
 
 				frmInsert.rich_TextContent.Text = frmInsert.rich_TextContent.Text.Remove(index, frmInsert.rich_TextContent.SelectionLength);
 
