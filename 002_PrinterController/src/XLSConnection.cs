@@ -139,9 +139,9 @@ namespace Printer.Controller
                 using (var command = new OleDbDataAdapter(strSql, connection))
                 {
                     TableData = new DataTable();
-                    // Fill's second argument is a maximum record count, not an end row, so Max
-                    // (150 in that example) can read more rows than one page.
-                    command.Fill(Min, Max, TableData);
+                    // Fill's second argument is a maximum record count, not an end row, so the
+                    // page size is passed rather than Max.
+                    command.Fill(Min, PageNumber, TableData);
                 }
                 connection.Close();
             }
