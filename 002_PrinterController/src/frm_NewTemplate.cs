@@ -117,13 +117,13 @@ namespace Printer.Controller
                 double.TryParse(txt_Height.Text, NumberStyles.Float,Thread.CurrentThread.CurrentCulture, out h);
   
                 
-                double w = Convert.ToDouble(txt_Width.Text);
+                double w = txt_Width.Text != "" ? Convert.ToDouble(txt_Width.Text) : 0;
                 cbb_Height.SelectedIndex = cbb_WidthUnit.SelectedIndex;
                
                 //Converter from current unit to selected unit
                 UnitConverter.ConvertUnit destination = (UnitConverter.ConvertUnit)Enum.Parse(typeof(UnitConverter.ConvertUnit), cbb_WidthUnit.Text);
  
-                txt_Width.Text = this.ConvertUOM(this.unitConvert, destination, w).ToString();
+                txt_Width.Text = txt_Width.Text != "" ? this.ConvertUOM(this.unitConvert, destination, w).ToString() : "";
                 txt_Height.Text = this.ConvertUOM(this.unitConvert, destination, h).ToString();
 
                 // unitConvert always holds the unit the text boxes are currently shown in. Later
@@ -154,7 +154,7 @@ namespace Printer.Controller
         {
             if (cbb_Height.SelectedIndex != cbb_WidthUnit.SelectedIndex)
             {
-                double w = Convert.ToDouble(txt_Width.Text);
+                double w = txt_Width.Text != "" ? Convert.ToDouble(txt_Width.Text) : 0;
                 double h = Convert.ToDouble(txt_Height.Text);               
                 cbb_WidthUnit.SelectedIndex = cbb_Height.SelectedIndex;
 
@@ -162,7 +162,7 @@ namespace Printer.Controller
                 //Converter from current unit to selected unit
                 UnitConverter.ConvertUnit destination = (UnitConverter.ConvertUnit)Enum.Parse(typeof(UnitConverter.ConvertUnit), cbb_WidthUnit.Text);
 
-                txt_Width.Text = this.ConvertUOM(this.unitConvert, destination, w).ToString();              
+                txt_Width.Text = txt_Width.Text != "" ? this.ConvertUOM(this.unitConvert, destination, w).ToString() : "";
                 txt_Height.Text = this.ConvertUOM(this.unitConvert, destination, h).ToString();
 
                 this.unitConvert = destination;
