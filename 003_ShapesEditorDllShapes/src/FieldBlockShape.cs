@@ -448,11 +448,11 @@ namespace ShapesEditorDll.Shapes
 
                                 DateTime gettedDateTimeVeriableAmerica, gettedDateTimeVeriableAustralia, unifiedDateTimeValue;
 
-                                // US patterns are tried first, with the current culture, and
+                                // US patterns are tried first, with the US culture, and
                                 // Australian patterns second, with the invariant culture. A value
                                 // that fits both is therefore read month-first. A value that fits
                                 // neither is printed as it stands.
-                                if (DateTime.TryParseExact(dr[NameGroup[0]].ToString(), cultureNameFormatsAmerican, CultureInfo.CurrentCulture, DateTimeStyles.None, out gettedDateTimeVeriableAmerica))
+                                if (DateTime.TryParseExact(dr[NameGroup[0]].ToString(), cultureNameFormatsAmerican, CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out gettedDateTimeVeriableAmerica))
                                 {
                                     unifiedDateTimeValue = gettedDateTimeVeriableAmerica;
                                     content = content + ShareUtils.ProcessDateString(thefield.NameField.Split('_')[1], unifiedDateTimeValue);
@@ -539,9 +539,8 @@ namespace ShapesEditorDll.Shapes
                 
 
                 bool flag = false;
-                // The loop stops at Count-1, so the last entry is never checked when deciding
-                // whether the block has dynamic parts.
-                for (int i = 0; i < OrderText.Count-1; i++)
+                // Every entry is checked when deciding whether the block has dynamic parts.
+                for (int i = 0; i < OrderText.Count; i++)
                 {
                     if (OrderText[i].TypeField == 'F' || OrderText[i].TypeField == 'D' || OrderText[i].TypeField == 'C')
                     {
@@ -632,7 +631,10 @@ namespace ShapesEditorDll.Shapes
                         // Width, height and left are scaled by xRatio, but top is scaled by
                         // yRatio. Any rendering error is swallowed and the barcode is left out of
                         // the output.
-                        g.DrawImage(AddBarcode.DrawBitmap((int)(Bounds.Width * xRatio), (int)(Bounds.Height * xRatio)), (int)(left * xRatio), (int)(top * yRatio));
+                        using (var barcodeBitmap = AddBarcode.DrawBitmap((int)(Bounds.Width * xRatio), (int)(Bounds.Height * xRatio)))
+                        {
+                            g.DrawImage(barcodeBitmap, (int)(left * xRatio), (int)(top * yRatio));
+                        }
                     }
                     catch { }
 
