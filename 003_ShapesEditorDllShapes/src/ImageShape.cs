@@ -169,6 +169,8 @@ namespace ShapesEditorDll.Shapes
             // on the next repaint. RealSize always follows the image actually drawn.
             if (System.IO.File.Exists(FilePath))
             {
+                if (ImageToDraw != null && ImageToDraw != FileNotFound)
+                    ImageToDraw.Dispose();
                 ImageToDraw = new Bitmap(FilePath);
                 RealSize = ImageToDraw.Size; 
             }
