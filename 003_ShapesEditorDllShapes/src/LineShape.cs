@@ -82,9 +82,9 @@ namespace ShapesEditorDll.Shapes
         public override Shape Clone()
         {
             // The clone gets a new Pen, so resizing one shape's pen in RIPImage does not touch the
-            // other. The colour is always reset to black, and dash pattern and alignment are not
-            // copied.
-            Pen _Pen = new Pen(Color.Black, PenDraw.Width);
+            // other. The dash pattern is not copied.
+            Pen _Pen = new Pen(PenDraw.Brush, PenDraw.Width);
+            _Pen.Alignment = PenDraw.Alignment;
             _Pen.DashCap = PenDraw.DashCap;
             _Pen.DashStyle = PenDraw.DashStyle;
             _Pen.StartCap = PenDraw.StartCap;
@@ -158,8 +158,8 @@ namespace ShapesEditorDll.Shapes
             // xRatio 3 prints at 6. It is restored at the end because the pen is shared with
             // screen drawing.
             _PenDraw.Width = _PenDraw.Width / 2 * xRatio;
-            // Print output uses Location and Size without the Angle rotation. A rotated line
-            // prints unrotated.
+            // Print output uses Location and Size without the Angle rotation: the callers turn
+            // the graphics by Angle about the shape's centre before this runs.
             if (type == "TOP")
             {
                 // Diagonal endpoints are truncated to whole pixels, while the horizontal and
