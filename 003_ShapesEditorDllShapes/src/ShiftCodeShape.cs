@@ -64,7 +64,7 @@ namespace ShapesEditorDll.Shapes
 
         public override Shape Clone()
         {
-            ShiftCodeShape shape = new ShiftCodeShape(new Point(Location.X, Location.Y), new Size(Size.Width, Size.Height), StringFont, Data) { StringFont = StringFont, Data = Data };
+            ShiftCodeShape shape = new ShiftCodeShape(new Point(Location.X, Location.Y), new Size(Size.Width, Size.Height), StringFont, Data) { StringFont = StringFont, Data = new ShiftCode_cls(Data) };
             return shape;
         }
 
@@ -160,11 +160,13 @@ namespace ShapesEditorDll.Shapes
                         float yS;
                         xS = Bounds.Width / sizef.Width;
                         yS = Bounds.Height / sizef.Height;
+                        Matrix oldmatrix = g.Transform;
                         g.ScaleTransform(xS, yS);
                         // xRatio and yRatio map editor pixels to printer pixels. The position is
                         // divided by the scale because ScaleTransform multiplies it back.
                         TextDraw.DrawString(g, shiftid, RIFont, brush, (int)(Bounds.Location.X / xS * xRatio), (int)(Bounds.Location.Y / yS * yRatio), FormatString);
-                        g.ScaleTransform(1, 1);
+                        g.Transform = oldmatrix;
+                        oldmatrix.Dispose();
                     }
                 }
             }
