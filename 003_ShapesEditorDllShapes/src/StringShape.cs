@@ -237,9 +237,11 @@ namespace ShapesEditorDll.Shapes
                             float yS;
                             xS = Bounds.Width / sizef.Width;
                             yS = Bounds.Height / sizef.Height;
+                            Matrix oldTransform = g.Transform;
                             g.ScaleTransform(xS, yS);
                             TextDraw.DrawString(g, this.Text, RIFont, brush, (int)(Bounds.Location.X / xS * xRatio), (int)(Bounds.Location.Y / yS * yRatio), this.TextFormat, new SizeF(sizef.Width * xRatio, sizef.Height * yRatio));
-                            g.ScaleTransform(1, 1);
+                            g.Transform = oldTransform;
+                            oldTransform.Dispose();
                         }
                     }
                 }
