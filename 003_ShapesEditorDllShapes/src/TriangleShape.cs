@@ -14,8 +14,8 @@ namespace ShapesEditorDll.Shapes
 
         public override Shape Clone()
         {
-            // Returns the same instance, not a copy, so a "clone" and its source share all state.
-            return this;
+            // Returns a member-wise copy, so the clone can be changed apart from its source.
+            return (Shape)this.MemberwiseClone();
         }
 
         public override void Draw(Graphics g)
