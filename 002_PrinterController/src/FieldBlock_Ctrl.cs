@@ -520,7 +520,7 @@ namespace Printer.Controller
                             // The first row's value is tried against every en-US pattern, then
                             // every en-AU pattern. A value matching neither is copied unformatted.
                             if (DateTime.TryParseExact(currentData.Rows[0][words[0]].ToString(), cultures,
-                                                       CultureInfo.CurrentCulture, DateTimeStyles.None, out dtime))
+                                                       CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out dtime))
                             {
                                 var newdate = dtime;
                                 // Index [1] is the format part of "column_format". A format

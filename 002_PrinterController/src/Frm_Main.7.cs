@@ -305,11 +305,11 @@ namespace Printer.Controller
                                             string[] cultureTypes1 = CultureInfo.GetCultureInfo("en-US").DateTimeFormat.GetAllDateTimePatterns();
                                             string[] cultureTypes2 = CultureInfo.GetCultureInfo("en-AU").DateTimeFormat.GetAllDateTimePatterns();
                                             DateTime result;
-                                            // en-US patterns are tried first with the current
+                                            // en-US patterns are tried first with the en-US
                                             // culture, then en-AU patterns with the invariant
                                             // culture, so a value valid under both, such as
                                             // 03/04/2020, is read the en-US way.
-                                            if (DateTime.TryParseExact(dt.Rows[0][fieldName[0]].ToString(), cultureTypes1, CultureInfo.CurrentCulture, DateTimeStyles.None, out result))
+                                            if (DateTime.TryParseExact(dt.Rows[0][fieldName[0]].ToString(), cultureTypes1, CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out result))
                                             {
                                                 DateTime date = (DateTime)result;
                                                 // A date field must carry a format after "_";
