@@ -512,7 +512,7 @@ namespace Printer.Controller
                         string[] words = field.NameField.Split(splitString, StringSplitOptions.RemoveEmptyEntries);
                         // words[0] is the column name. If the table no longer has that column, the
                         // token contributes nothing at all, not even literal text.
-                        if (currentData.Columns.Contains(words[0]))
+                        if (currentData.Columns.Contains(words[0]) && currentData.Rows.Count > 0)
                         {
                             var cultures = CultureInfo.GetCultureInfo("en-US").DateTimeFormat.GetAllDateTimePatterns();
                             var cultures1 = CultureInfo.GetCultureInfo("en-AU").DateTimeFormat.GetAllDateTimePatterns();
@@ -540,7 +540,7 @@ namespace Printer.Controller
                             }
                         }
                     }
-                    else if (field.TypeField == 'F' && currentData.Columns.Contains(field.NameField))
+                    else if (field.TypeField == 'F' && currentData.Columns.Contains(field.NameField) && currentData.Rows.Count > 0)
                         data = data + currentData.Rows[0][field.NameField];
                     else if (field.TypeField == 'D')
                     {
