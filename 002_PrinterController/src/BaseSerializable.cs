@@ -75,7 +75,7 @@ namespace Printer.Controller
 
 			//now read in the file
 			XMLTemplateObject objectXML;
-			using (var rs = new FileStream(filePath, FileMode.Open))
+			using (var rs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
 			{
 				var sr = new XmlSerializer(typeof(XMLTemplateObject));
 				// DTDs are prohibited and no resolver is set, so a file with a DOCTYPE fails to

@@ -75,7 +75,7 @@ namespace Printer.Controller.Common
                      return _language;
                 }
 
-                stream = new FileStream(_SavePath, FileMode.Open);
+                stream = new FileStream(_SavePath, FileMode.Open, FileAccess.Read);
                 XmlSerializer xmlFormatter = new XmlSerializer(typeof(DefaultLanguage));
                 // Replaces the shared static instance, so any other reference to the old
                 // temp_DefaultLanguage keeps stale data.

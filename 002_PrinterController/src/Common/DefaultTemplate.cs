@@ -88,7 +88,7 @@ namespace Printer.Controller.Common
                      return;
                 }
 
-                stream = new FileStream(_SavePath, FileMode.Open);
+                stream = new FileStream(_SavePath, FileMode.Open, FileAccess.Read);
                 XmlSerializer xmlFormatter = new XmlSerializer(typeof(DefaultTemplate));
                 // Assigns the static field, not this instance's fields.
                 template = (DefaultTemplate)xmlFormatter.Deserialize(stream);

@@ -93,7 +93,7 @@ namespace Printer.Controller.Controllers
             {
                 if (!File.Exists(_SavePath))
                     return;
-                input = new FileStream(_SavePath, FileMode.Open);
+                input = new FileStream(_SavePath, FileMode.Open, FileAccess.Read);
                 var s = new XmlSerializer(typeof(UserManage));
                 UserManager = (UserManage)s.Deserialize(input);
                 for (int i = 0; i < UserManager.ListUser.Count; i++)
