@@ -677,14 +677,14 @@ namespace ShapesEditorDll.Shapes
                                 wr_y = 1;
                             }
 
+                            Matrix oldTransform = g.Transform;
                             g.ScaleTransform(wr_x, wr_y);
                             // The position is divided by the scale factor, so that after
                             // ScaleTransform the text lands at the block's origin, and then
                             // multiplied by the print ratio.
                             TextDraw.DrawString(g, content, ScaleFont, blackBrush, (float)Math.Round(((Bounds.Location.X / wr_x) * xRatio)), (float)Math.Round(((Bounds.Location.Y / wr_y) * yRatio)), TextFormat, new SizeF(stringSize.Width * xRatio, stringSize.Height * yRatio));
-                            // Scaling by 1 leaves the transform as it is, so the earlier scale
-                            // stays applied to the Graphics after this call.
-                            g.ScaleTransform(1, 1);
+                            g.Transform = oldTransform;
+                            oldTransform.Dispose();
 
                         }
                         finally
