@@ -169,6 +169,12 @@ namespace Tests.PrinterController
                     "<<DATETIME_yyyy-MM-dd0000>> <<EXP-DATE_yyyy-MM-dd0030>> <<COUNTERR_C_5_9_2_1_3_Z_I>>");
                 Assert.Equal(today.ToString("yyyy-MM-dd") + " " + today.AddDays(30).ToString("yyyy-MM-dd") + " 005", field.Content);
                 Assert.Equal(3, main.counter_Datafied);   // 5, 7, 9
+
+                // A date column with its format after "_", its US dates read under any culture.
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try { Assert.Equal("2020-03-04", PlaceField(main, Csv("made.csv", "Made\n\"March 4, 2020\"\n"), "<<Made_yyyy-MM-dd>>").Content); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
             }
             // Frm_Main's callers count prints from 1; the run wraps after CalculateLength prints.
             string[] info = "5_9_2_2_3_Z_I".Split('_');

@@ -190,6 +190,11 @@ namespace Tests.PrinterController
                     Assert.Equal(csv, get("Path"));
                     Assert.Equal("CSVFile", get("ConnectionType"));
 
+                    // Its source now holds only the header: the template still opens.
+                    File.WriteAllText(csv, "Name,Qty\n");
+                    Assert.Empty(Open(main, file));
+                    Assert.Single(main.picBox_Template.Shapes);
+
                     // A file that is not a template, through the Open button: the message names the
                     // failure, and the next start opens the empty template instead of it.
                     said = Answer(() => Run(main, "btnI_Open_Click", main, EventArgs.Empty), junk);

@@ -95,6 +95,10 @@ namespace Tests.PrinterController
                     // The stand-in answers M1 (a smart-card printer) and I04200x300 (42 ml, 30 pl).
                     Assert.True(WaitFor(() => PrinterInfo.Category == Categories.GalteVanSmartCard && USB.InkLevel == 42));
                     Assert.Equal(30, USB.TotalPicoliter);
+                    // A reply of nine characters carries no drop size: the default 30 pl is kept.
+                    USB.TotalPicoliter = 0;
+                    StandInSession.Reply("I04200x30");
+                    Assert.True(WaitFor(() => USB.TotalPicoliter == 30));
                 }
             }
             finally

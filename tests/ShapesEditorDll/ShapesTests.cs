@@ -206,6 +206,21 @@ namespace Tests.ShapesEditorDll
                 Assert.Equal("29/02/2024", ShareUtils.ProcessDateString("dd/MM/yyyy", date));
                 Assert.Equal("Q", ShareUtils.ProcessDateString("Q", date));   // not a format: kept
                 Assert.Equal("", ShareUtils.ProcessDateString("", date));
+
+                // A data field whose only part is a date prints the date of the print, not the
+                // one it was placed with.
+                string today = DateTime.Now.ToString("yyyy-MM-dd");
+                Func<FieldStruct, string, string> print = (part, content) =>
+                {
+                    var block = new FieldBlockShape(Box.Location, new List<FieldStruct> { part }, content, "", "",
+                        new Font("Arial", 10f), new StringFormat(), Box.Size, 0f, 1, -1, false);
+                    using (var bmp = new Bitmap(200, 120))
+                    {
+                        using (var g = Graphics.FromImage(bmp)) { g.Clear(Color.White); block.RIPImage(g, null, 0, 1f, 1f); }
+                        return string.Concat(Enumerable.Range(0, 200 * 120).Select(i => bmp.GetPixel(i % 200, i / 200).R < 128 ? "1" : "0"));
+                    }
+                };
+                Assert.Equal(print(new FieldStruct(today, 'S', 0, 0), today), print(new FieldStruct("yyyy-MM-dd", 'D', 0, 0), "1999-01-01"));
             }
             finally { Thread.CurrentThread.CurrentCulture = old; }
         }
