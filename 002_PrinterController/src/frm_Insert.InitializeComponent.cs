@@ -986,7 +986,7 @@ namespace Printer.Controller
             string[] fontSizes = { "8 pt", "9 pt", "10 pt", "11 pt", "12 pt", "14 pt", "16 pt", "18 pt", "20 pt", "22 pt", "24 pt", "26 pt", "28 pt", "36 pt", "48 pt", "72 pt" };
 
             // 
-            // Image lists read by the line style combo boxes (counts as indexed in frm_Insert.2).
+            // Image lists read by the line style combo boxes (counts as indexed in frm_Insert.Interface.cs).
             // 
             LoadImageList(this.imagelist_StartCap, "imagelist_StartCap", 10, new Size(90, 20));
             LoadImageList(this.imagelist_EndCap, "imagelist_EndCap", 10, new Size(90, 20));

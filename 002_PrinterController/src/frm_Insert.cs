@@ -331,7 +331,7 @@ namespace Printer.Controller
         private ImageList imagelist_PenStyle;
         public CheckBox cbx_NumberSpace;
         private CheckBox btn_Serial;
-        // Text array style tabs that setTabVisibility (Frm_Insert.5.cs) shows and hides.
+        // Text array style tabs that setTabVisibility (frm_Insert.TabVisibility.cs) shows and hides.
         private TabControl tabControl1;
         private TabPage pa_Landr1;
         private TabPage pa_Landr2;
