@@ -503,9 +503,8 @@ namespace Printer.Controller
             }
             if (field_model.InsertForm.lbl_Path.Text != "")
             {
-                foreach (FieldStruct item in field_model.FieldList)
+                foreach (FieldStruct field in field_model.FieldList)
                 {
-                    FieldStruct field = (FieldStruct)item;
                     if (field.TypeField == 'G')
                     {
                         string[] splitString = { "<<", ">>", "_" };
@@ -522,16 +521,14 @@ namespace Printer.Controller
                             if (DateTime.TryParseExact(currentData.Rows[0][words[0]].ToString(), cultures,
                                                        CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out dtime))
                             {
-                                var newdate = dtime;
                                 // Index [1] is the format part of "column_format". A format
                                 // containing '_' itself would be cut at its first underscore.
-                                data += Frm_Main.ProcessDateString(field.NameField.Split('_')[1], newdate);
+                                data += Frm_Main.ProcessDateString(field.NameField.Split('_')[1], dtime);
                             }
                             else if (DateTime.TryParseExact(currentData.Rows[0][words[0]].ToString(), cultures1,
                                                       CultureInfo.InvariantCulture, DateTimeStyles.None, out dtime))
                             {
-                                var newdate = dtime;
-                                data += Frm_Main.ProcessDateString(field.NameField.Split('_')[1], newdate);
+                                data += Frm_Main.ProcessDateString(field.NameField.Split('_')[1], dtime);
                             }
                             // not recognize date format
                             else
@@ -588,9 +585,8 @@ namespace Printer.Controller
             }
             else
             {
-                foreach (FieldStruct item in field_model.FieldList)
+                foreach (FieldStruct field in field_model.FieldList)
                 {
-                    FieldStruct field = (FieldStruct)item;
                     if (field.TypeField == 'D')
                     {
                         Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -635,9 +631,8 @@ namespace Printer.Controller
             string connectionType = "";
             // The path and connection type are recorded only when at least one plain column field
             // exists; otherwise both stay empty.
-            foreach (FieldStruct item in field_model.FieldList)
+            foreach (FieldStruct field in field_model.FieldList)
             {
-                FieldStruct field = (FieldStruct)item;
                 if (field.TypeField == 'F')
                 {
                     path = connection.GenerateStringInfo();
@@ -694,9 +689,8 @@ namespace Printer.Controller
             field_model.ShapeDrawn.EndRow = endrow;
             field_model.ShapeDrawn.Loop = loop;
             bool flagexcel = false;
-            foreach (FieldStruct item in field_model.FieldList)
+            foreach (FieldStruct field in field_model.FieldList)
             {
-                FieldStruct field = (FieldStruct)item;
                 if (field.TypeField == 'F')
                 {
                     field_model.ShapeDrawn.PathFile = connection.GenerateStringInfo();

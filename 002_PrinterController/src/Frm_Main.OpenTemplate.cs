@@ -289,9 +289,8 @@ namespace Printer.Controller
                                     // column name containing "[br]" will not match.
                                     element.FieldList[i].NameField = element.FieldList[i].NameField.Replace("[br]", "\n");
                                 }
-                                foreach (FieldStruct _fieldstruct in element.FieldList)
+                                foreach (FieldStruct fieldstruct in element.FieldList)
                                 {
-                                    FieldStruct fieldstruct = _fieldstruct;
                                     if (fieldstruct.TypeField == 'G')  // 'G' la truong hop chi la'Noi dung trong bang DataBase'
                                     {
                                         string[] delimiter = { "<<", ">>", "_" };
@@ -311,17 +310,15 @@ namespace Printer.Controller
                                             // 03/04/2020, is read the en-US way.
                                             if (DateTime.TryParseExact(dt.Rows[0][fieldName[0]].ToString(), cultureTypes1, CultureInfo.GetCultureInfo("en-US"), DateTimeStyles.None, out result))
                                             {
-                                                DateTime date = (DateTime)result;
                                                 // A date field must carry a format after "_";
                                                 // without one, Split('_')[1] throws and the whole
                                                 // template open fails. The format text is passed on
                                                 // to ProcessDateString.
-                                                fieldText += ProcessDateString(fieldstruct.NameField.Split('_')[1], date);
+                                                fieldText += ProcessDateString(fieldstruct.NameField.Split('_')[1], result);
                                             }
                                             else if (DateTime.TryParseExact(dt.Rows[0][fieldName[0]].ToString(), cultureTypes2, CultureInfo.InvariantCulture, DateTimeStyles.None, out result))
                                             {
-                                                DateTime date = (DateTime)result;
-                                                fieldText += ProcessDateString(fieldstruct.NameField.Split('_')[1], date);
+                                                fieldText += ProcessDateString(fieldstruct.NameField.Split('_')[1], result);
                                             }
                                             else
                                             {
@@ -380,9 +377,8 @@ namespace Printer.Controller
                                 // TextData.
                                 if (flag)
                                 {
-                                    foreach (FieldStruct _fieldstruct in element.FieldList)
+                                    foreach (FieldStruct fieldstruct in element.FieldList)
                                     {
-                                        FieldStruct fieldstruct = _fieldstruct;
                                         if (fieldstruct.TypeField == 'D')
                                         {
                                             DateTime expired = DateTime.Now.AddDays(Convert.ToDouble(fieldstruct.Expired));

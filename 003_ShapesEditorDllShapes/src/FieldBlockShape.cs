@@ -351,7 +351,7 @@ namespace ShapesEditorDll.Shapes
                     // Empty text is replaced with a space so that MeasureText returns a non-zero
                     // size and the ratios below stay finite.
                     if (Content == "") Content = " ";
-                    SizeF stringSize = (SizeF)TextRenderer.MeasureText(Content, TextFont);
+                    SizeF stringSize = TextRenderer.MeasureText(Content, TextFont);
                     // The text is stretched independently on each axis to fill the bounds.
                     // Example: a 200 px wide box holding text that measures 100 px gives wr_x of
                     // 2.
@@ -378,7 +378,7 @@ namespace ShapesEditorDll.Shapes
                 // In the error state the layout is measured from Content but the warning text is
                 // drawn, so the warning is stretched to the content's proportions.
                 if (Content == "") Content = " ";
-                SizeF stringSize = (SizeF)TextRenderer.MeasureText(Content, TextFont);
+                SizeF stringSize = TextRenderer.MeasureText(Content, TextFont);
                 float wr_x = Bounds.Width / stringSize.Width;
                 float wr_y = Bounds.Height / stringSize.Height;
                 if (wr_x == 0) wr_x = (float)0.1;
@@ -426,10 +426,9 @@ namespace ShapesEditorDll.Shapes
                 // only the date, counter and fixed-text parts, and data fields are left out.
                 if ((EndRow == -1) || (count < EndRow))
                 {
-                    foreach (FieldStruct fields in OrderText)
+                    foreach (FieldStruct thefield in OrderText)
                     {
 
-                        FieldStruct thefield = (FieldStruct)fields;
                         if (thefield.TypeField == 'G')
                         {
 
@@ -503,10 +502,9 @@ namespace ShapesEditorDll.Shapes
                 }
                 else
                 {
-                    foreach (FieldStruct fields in OrderText)
+                    foreach (FieldStruct thefield in OrderText)
                     {
 
-                        FieldStruct thefield = (FieldStruct)fields;
                         
 
                         if (thefield.TypeField == 'D')
@@ -554,10 +552,9 @@ namespace ShapesEditorDll.Shapes
                 // Content.
                 if (flag)
                 {
-                    foreach (FieldStruct fields in OrderText)
+                    foreach (FieldStruct thefield in OrderText)
                     {
 
-                        FieldStruct thefield = (FieldStruct)fields;
                         if (thefield.TypeField == 'D')
                         {
                             DateTime dateret = DateTime.Now.AddDays(Convert.ToDouble(thefield.Expired));
@@ -662,7 +659,7 @@ namespace ShapesEditorDll.Shapes
                             // The stored Content is measured, not the assembled content, so the
                             // stretch factors follow the design-time text rather than the printed
                             // text.
-                            SizeF stringSize = (SizeF)TextRenderer.MeasureText(Content, ScaleFont);
+                            SizeF stringSize = TextRenderer.MeasureText(Content, ScaleFont);
 
                             float wr_x = Bounds.Width / stringSize.Width;
                             float wr_y = Bounds.Height / stringSize.Height;

@@ -181,7 +181,7 @@ namespace ShapesEditorDll.Shapes
             else
             {
                 string text = string.IsNullOrEmpty(Text) ? " " : Text;
-                SizeF sizef = (SizeF)TextRenderer.MeasureText(text, TextFont);
+                SizeF sizef = TextRenderer.MeasureText(text, TextFont);
                 // Stretches the text to fill the bounds.
                 float xS = Bounds.Width / sizef.Width;
                 float yS = Bounds.Height / sizef.Height;
@@ -233,7 +233,7 @@ namespace ShapesEditorDll.Shapes
                 {
                     using (SolidBrush brush = new SolidBrush(Color.Black))
                     {
-                        SizeF sizef = (SizeF)TextRenderer.MeasureText(content, RIFont);
+                        SizeF sizef = TextRenderer.MeasureText(content, RIFont);
                         float xS = Bounds.Width / sizef.Width;
                         float yS = Bounds.Height / sizef.Height;
                         Matrix old = g.Transform;

@@ -178,7 +178,7 @@ namespace ShapesEditorDll.Shapes
         {
             // MeasureText gives zero width for an empty string; a space keeps the scale finite.
             string measured = string.IsNullOrEmpty(Text) ? " " : Text;
-            SizeF sizef = (SizeF)TextRenderer.MeasureText(measured, font);
+            SizeF sizef = TextRenderer.MeasureText(measured, font);
             float xS = Bounds.Width / sizef.Width;
             float yS = Bounds.Height / sizef.Height;
             if (xS == 0)

@@ -80,7 +80,7 @@ namespace ShapesEditorDll.Shapes
             if (Text == "")
                 Text = " ";
 
-            SizeF sizef = (SizeF)TextRenderer.MeasureText(Text, StringFont);
+            SizeF sizef = TextRenderer.MeasureText(Text, StringFont);
             float xS;
             float yS;
             // Stretches the text to fill the bounds: a 100-wide box and 50-wide text give xS = 2.
@@ -155,7 +155,7 @@ namespace ShapesEditorDll.Shapes
                 {
                     using (SolidBrush brush = new SolidBrush(Color.Black))
                     {
-                        SizeF sizef = (SizeF)TextRenderer.MeasureText(shiftid, RIFont);
+                        SizeF sizef = TextRenderer.MeasureText(shiftid, RIFont);
                         float xS;
                         float yS;
                         xS = Bounds.Width / sizef.Width;

@@ -160,7 +160,7 @@ namespace ShapesEditorDll.Shapes
                 if (Text == "")
                     Text = " ";
 
-                SizeF sizef = (SizeF)TextRenderer.MeasureText(Text, TextFont);
+                SizeF sizef = TextRenderer.MeasureText(Text, TextFont);
                 float xS;
                 float yS;
                 // Stretches the text to fill the bounds: a 100-wide box and 50-wide text give xS =
@@ -232,7 +232,7 @@ namespace ShapesEditorDll.Shapes
                     {
                         using (SolidBrush brush = new SolidBrush(Color.Black))
                         {
-                            SizeF sizef = (SizeF)TextRenderer.MeasureText(Text, RIFont);
+                            SizeF sizef = TextRenderer.MeasureText(Text, RIFont);
                             float xS;
                             float yS;
                             xS = Bounds.Width / sizef.Width;

@@ -107,20 +107,20 @@ namespace Printer.Controller.Views.UserControls {
 
           public ShapesEditorDll.Shapes.Barcode_cls Save(ShapesEditorDll.Shapes.Barcode_cls barcode)
         {
-            barcode.AztecIsInRuneMode = System.Convert.ToBoolean(chbAztecRunMode.Checked);
-            barcode.AztecShallEnforceBinaryEncoding = System.Convert.ToBoolean(chbEnforceBinaryCoding.Checked);
+            barcode.AztecIsInRuneMode = chbAztecRunMode.Checked;
+            barcode.AztecShallEnforceBinaryEncoding = chbEnforceBinaryCoding.Checked;
 
-            barcode.AztecIsStructuredAppendActive = System.Convert.ToBoolean(chbIsStructureAppendActive.Checked);
+            barcode.AztecIsStructuredAppendActive = chbIsStructureAppendActive.Checked;
             barcode.AztecStructuredAppendTotal = txtNumberAllSymbol.Text.Length > 0 ? System.Convert.ToChar(txtNumberAllSymbol.Text[0]) : barcode.AztecStructuredAppendTotal;
             barcode.AztecStructuredAppendIndex = txtIndexSymbol.Text.Length > 0 ? System.Convert.ToChar(txtIndexSymbol.Text[0]) : barcode.AztecStructuredAppendIndex;
-            barcode.AztecStructuredAppendMsgID = System.Convert.ToString(txtMessageID.Text);
+            barcode.AztecStructuredAppendMsgID = txtMessageID.Text;
 
             barcode.AztecErrCorrection = System.Convert.ToInt32(calErrorCorrection.Value);
 
             barcode.AztecSymbolSize = (ShapesEditorDll.Shapes.AztecCodeSize)this.cbAztecSize.SelectedValue;
 
             barcode.AztecFormat = (ShapesEditorDll.Shapes.AztecCodeFormat)this.cbApplicationIndicator.SelectedValue;
-            barcode.AztecFormatSpecifier = System.Convert.ToString(txtApplicationIndicator.Text);
+            barcode.AztecFormatSpecifier = txtApplicationIndicator.Text;
             return barcode;
         }
 

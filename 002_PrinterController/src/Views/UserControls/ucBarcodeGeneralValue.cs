@@ -158,9 +158,9 @@ namespace Printer.Controller.Views.UserControls {
             barcode.QuietZoneRightSize = Convert.ToDouble(calMarginright.Value);
             barcode.QuietZoneTopSize = Convert.ToDouble(calMargintop.Value);
             barcode.QuietZoneBottomSize = Convert.ToDouble(calMarginbottom.Value);
-            barcode.AdjustWidthBarcodeToPixelRaster = Convert.ToBoolean(chbOptimize.Checked);
-            barcode.MustFit = Convert.ToBoolean(chbMustFit.Checked);
-            barcode.TranslateEscapeSequences = Convert.ToBoolean(chbEscapeSequence.Checked);
+            barcode.AdjustWidthBarcodeToPixelRaster = chbOptimize.Checked;
+            barcode.MustFit = chbMustFit.Checked;
+            barcode.TranslateEscapeSequences = chbEscapeSequence.Checked;
             barcode.CompositeComponentType = (TBarcodeCompositeComponentTypes)Enum.Parse(typeof(TBarcodeCompositeComponentTypes), cbCompositeComponent.SelectedValue.ToString());
             barcode.CompositeData = txtCompositeDataValue.Text;
             // Convert.ToInt32 rounds to nearest even on a fractional value, e.g. 2.5 becomes 2.
