@@ -481,7 +481,7 @@ namespace Printer.Controller
                     // The configuration frame is "1" + config + a NUL terminator, sent with code
                     // 0x0088. The resume path in btn_Pause_Click builds the same frame.
                     config = "1" + config + "\0";
-                    USB.SendCommand(config, 0x0088);
+                    USB.SendCommand(config, CommandFlag.SET_START_STATION_INFO_V2);
                     // Handle task convoy image
                     if (!bw_ConvertImage.IsBusy)
                     {
@@ -503,7 +503,7 @@ namespace Printer.Controller
                         // This keeps the counter consistent with the new job.
                         USB._Continueu = true;
                         countPage = 0;
-                        USB.SendCommand("1" + Caculate_TotalPage(totalPage) + "\0", WM_NCHITTEST);
+                        USB.SendCommand("1" + Caculate_TotalPage(totalPage) + "\0", TOTAL_PAGE);
                         USB.Status = PrinterStatus.Printing;
                         lbl_Status.Text = Program.interfaceLanguage.updateString(USB.Status.ToString());
 
@@ -617,7 +617,7 @@ namespace Printer.Controller
                             // The UI switches back to Printing only if both the configuration
                             // frame and "1R3" are sent successfully. If either fails, the button
                             // keeps showing Resume.
-                            if (USB.SendCommand(config, 0x0088))
+                            if (USB.SendCommand(config, CommandFlag.SET_START_STATION_INFO_V2))
                             {
                                 if (USB.SendCommand("1R3\0", 0x0080))
                                 {

@@ -35,10 +35,9 @@ namespace Printer.Controller {
         public const int HT_CAPTION = 0x2;
 
         /// <summary>
-        /// Non-client hit-test message, for code that overrides where the form reports its caption
-        /// or borders.
+        /// Code of the frame that sends the job's total page count (Caculate_TotalPage).
         /// </summary>
-        private const int WM_NCHITTEST = 0x84;
+        private const int TOTAL_PAGE = 0x84;
 
         /// <summary>
         /// SetLastError is on, so Marshal.GetLastWin32Error can read the failure reason when the
