@@ -41,7 +41,7 @@ namespace Printer.Controller
                 // is affected, not just the first.
                 foreach (TabPage page in hiddenTabPages.ToList())
                 {
-                    if (page.Text == title & tbc_TextArrayStyle.TabPages.IndexOf(tbc_TextArrayStyle.TabPages.Cast<TabPage>().FirstOrDefault(item => item == page)) == -1)
+                    if (page.Text == title)
                     {
                         tbc_TextArrayStyle.TabPages.Add(page);
                         hiddenTabPages.Remove(page);
