@@ -168,8 +168,8 @@ namespace Printer.Controller
             if (connection != null)
             {
                 // Only dataTable is disposed; if no table was ever loaded, dataTable is still null
-                // here.
-                dataTable.Dispose();
+                // here and there is nothing to dispose.
+                dataTable?.Dispose();
             }
         }
         #endregion
