@@ -161,6 +161,7 @@ namespace Printer.Controller
                             itemResult.SubItems.Add(Math.Round(imgSource.HorizontalResolution, 0) + "x" + Math.Round(imgSource.VerticalResolution, 0));
                             itemResult.SubItems.Add(imgSource.Width.ToString());
                             itemResult.SubItems.Add(imgSource.Height.ToString());
+                            imgSource.Dispose();
 
                             lsv_ImageList.Items.Add(itemResult);
                             intCount++;
@@ -177,7 +178,7 @@ namespace Printer.Controller
         {
             OpenFileDialog dialog = new OpenFileDialog();
             dialog.Title = "Load Image File";
-            dialog.Filter = "BMP, JPG, GIF, JPE, PNG File (*.bmp,*.jpg,*.jpe,*.png,*.gif)|*.bmp;*.jpg;*.jpeg;*.png;*.gif)";
+            dialog.Filter = "BMP, JPG, GIF, JPE, PNG File (*.bmp,*.jpg,*.jpe,*.png,*.gif)|*.bmp;*.jpg;*.jpeg;*.png;*.gif";
 
             if (dialog.ShowDialog()==DialogResult.OK)
             {
@@ -679,10 +680,10 @@ namespace Printer.Controller
             // A source with no rows is treated as having one, so the end row can still be clamped
             // to at least 1.
             int RowCount = dataField_Ctrl.RowCount > 0 ? dataField_Ctrl.RowCount : 1;
-            // Convert.ToInt32 throws on an empty or non-numeric box and there is no catch here;
-            // txt_Page_KeyPress only blocks typed non-digits, not empty text or pasted text.
-            int StartRow_PrinterRowIndex = Convert.ToInt32(txt_startrow.Text);
-            int EndRow_PrinterRowIndex = Convert.ToInt32(txt_endrow.Text);
+            // txt_Page_KeyPress only blocks typed non-digits, so an empty or pasted box that is not
+            // a whole number is left as it is here and reported when the shape is saved.
+            if (!int.TryParse(txt_startrow.Text, out int StartRow_PrinterRowIndex) || !int.TryParse(txt_endrow.Text, out int EndRow_PrinterRowIndex))
+                return;
 
             // Clamps to the row count first and to the start row second. With RowCount 50 and
             // start 10, end 80 becomes 50 and end 5 becomes 10.
@@ -701,8 +702,8 @@ namespace Printer.Controller
             // RowCount is read but not used; the start row is only checked against 1 and the
             // current end row.
             int RowCount = dataField_Ctrl.RowCount;
-            int StartRow_PrinterRowIndex = Convert.ToInt32(txt_startrow.Text);
-            int EndRow_PrinterRowIndex = Convert.ToInt32(txt_endrow.Text);
+            if (!int.TryParse(txt_startrow.Text, out int StartRow_PrinterRowIndex) || !int.TryParse(txt_endrow.Text, out int EndRow_PrinterRowIndex))
+                return;
 
             // Keeps the start row 1-based and never past the end row. With end 20, start 0 becomes
             // 1 and start 25 becomes 20.

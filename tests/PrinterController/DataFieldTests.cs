@@ -158,6 +158,21 @@ namespace Tests.PrinterController
             }
         }
 
+        // Leaving a row box that is empty keeps the text as it is; the save reports it.
+        [Fact]
+        public void Row_boxes_left_empty_are_kept()
+        {
+            using (Frm_Main main = NewMain())
+            using (var insert = new frm_Insert(main, new Point(20, 20), false, null, "field"))
+            {
+                insert.txt_startrow.Text = "3";
+                insert.txt_endrow.Text = "";
+                foreach (TextBox box in new[] { insert.txt_endrow, insert.txt_startrow })
+                    typeof(Control).GetMethod("OnLeave", Any).Invoke(box, new object[] { EventArgs.Empty });
+                Assert.Equal("3/", insert.txt_startrow.Text + "/" + insert.txt_endrow.Text);
+            }
+        }
+
         [Fact]
         public void Date_and_counter_tokens_give_the_first_print()
         {
