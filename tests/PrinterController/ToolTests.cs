@@ -173,6 +173,15 @@ namespace Tests.PrinterController
                         Assert.Equal("Time,Error,User login|,Start print faied,carl", string.Join("|", Enumerable.Range(1, 2).Select(r =>
                             string.Join(",", Enumerable.Range(1, 3).Select(c => r == 2 && c == 1 ? "" : sheet.Cells[r, c].Text)))));
                     }
+                    // A log opened with Load (its button is hidden) shows on the selected tab and is what
+                    // export writes.
+                    ShareFunctions.WriteLogError("ToolTestsLoaded.xml", "Loaded line", "dan");
+                    Answer(() => log.GetType().GetMethod("btnLoad_Click", Any).Invoke(log, new object[] { null, EventArgs.Empty }), Path.Combine(root, "ToolTestsLoaded.xml"));
+                    Assert.Equal("Loaded line,dan", Grid("dtgError", 1));
+                    File.Delete(xlsx);
+                    Answer(() => { Get<Button>(log, "btnExport").PerformClick(); Said("Export succes"); }, xlsx);
+                    using (var book = new ExcelPackage(new FileInfo(xlsx)))
+                        Assert.Equal("Loaded line", book.Workbook.Worksheets[1].Cells[2, 2].Text);
                     // The login log is empty now: its tab has nothing to export.
                     Grid("dtgUserLogin", 2);
                     Answer(() => Get<Button>(log, "btnExport").PerformClick());
@@ -182,6 +191,7 @@ namespace Tests.PrinterController
             finally
             {
                 foreach (var k in kept) { File.Delete(Path.Combine(root, k.Key)); if (k.Value != null) File.WriteAllBytes(Path.Combine(root, k.Key), k.Value); }
+                File.Delete(Path.Combine(root, "ToolTestsLoaded.xml"));
                 File.Delete(xlsx);
                 File.Delete(moved);
             }

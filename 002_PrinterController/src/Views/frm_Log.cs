@@ -83,10 +83,12 @@ namespace Printer.Controller.Views
                     {
                         var dataset = new DataSet();
                         dataset.ReadXml(stream);
-                        // The result always goes to the printing grid, whichever tab is selected.
-                        // The table field is not updated, so export still uses the last log read
-                        // by ReadLogfile.
-                        dtgHistoryPrinting.DataSource = dataset.Tables[0];
+                        // The result goes to the selected tab's grid and becomes the table that
+                        // export writes.
+                        table = dataset.Tables[0];
+                        DataGridView grid = tbLog.SelectedIndex == 1 ? dtgError : tbLog.SelectedIndex == 2 ? dtgUserLogin : dtgHistoryPrinting;
+                        grid.DataSource = dataset;
+                        grid.DataMember = table.TableName;
                     }
                 }
                 catch (Exception ex)
