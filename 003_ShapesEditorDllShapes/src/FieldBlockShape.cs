@@ -626,17 +626,20 @@ namespace ShapesEditorDll.Shapes
                     try
                     {
                         // Width, height and left are scaled by xRatio, but top is scaled by
-                        // yRatio. Any rendering error is swallowed and the barcode is left out of
-                        // the output.
+                        // yRatio. A rendering error of a data row's value reaches the caller, so
+                        // the label is not printed without its barcode; without a row (no data,
+                        // as in previews) the barcode is left out.
                         using (var barcodeBitmap = AddBarcode.DrawBitmap((int)(Bounds.Width * xRatio), (int)(Bounds.Height * xRatio)))
                         {
                             g.DrawImage(barcodeBitmap, (int)(left * xRatio), (int)(top * yRatio));
                         }
                     }
-                    catch { }
-
-                    AddBarcode.Resolution = originalResolution;
-                    AddBarcode.FontHeight = originalFontHeight;
+                    catch when (dr == null) { }
+                    finally
+                    {
+                        AddBarcode.Resolution = originalResolution;
+                        AddBarcode.FontHeight = originalFontHeight;
+                    }
                     
                 }
 

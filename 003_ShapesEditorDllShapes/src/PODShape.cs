@@ -219,12 +219,12 @@ namespace ShapesEditorDll.Shapes
                     g.DrawImage(this.AddBarcode.DrawBitmap((int)(this.Bounds.Width * xRatio), (int)(this.Bounds.Height * xRatio)),
                         new Point((int)(Bounds.Left * xRatio), (int)(Bounds.Top * yRatio)));
                 }
-                catch
+                finally
                 {
+                    this.AddBarcode.BarcodeData = backupData;
+                    this.AddBarcode.Resolution = backupResolution;
+                    this.AddBarcode.FontHeight = backupFontHeight;
                 }
-                this.AddBarcode.BarcodeData = backupData;
-                this.AddBarcode.Resolution = backupResolution;
-                this.AddBarcode.FontHeight = backupFontHeight;
             }
             else
             {

@@ -154,12 +154,12 @@ namespace ShapesEditorDll.Shapes
                     g.DrawImage(AddBarcode.DrawBitmap((int)(Bounds.Width * xRatio), (int)(Bounds.Height * xRatio)),
                         new Point((int)(Bounds.Left * xRatio), (int)(Bounds.Top * yRatio)));
                 }
-                catch
+                finally
                 {
+                    AddBarcode.BarcodeData = backupData;
+                    AddBarcode.Resolution = backupResolution;
+                    AddBarcode.FontHeight = backupFontHeight;
                 }
-                AddBarcode.BarcodeData = backupData;
-                AddBarcode.Resolution = backupResolution;
-                AddBarcode.FontHeight = backupFontHeight;
             }
             else
             {

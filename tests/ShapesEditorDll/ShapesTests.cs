@@ -225,6 +225,29 @@ namespace Tests.ShapesEditorDll
             finally { Thread.CurrentThread.CurrentCulture = old; }
         }
 
+        // A value the barcode refuses at print time fails the print instead of leaving the barcode
+        // out (a data field without a row has no value to refuse); the shape keeps its screen
+        // settings.
+        [Fact]
+        public void Print_value_the_barcode_refuses_fails_the_print()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("Code");
+            table.Rows.Add("12AB");
+            var ean = new Barcode_cls { TypeOfCode = TBarcodeType.EAN_13 };
+            var field = new FieldBlockShape(Box.Location, new List<FieldStruct> { new FieldStruct("Code", 'F', 0, 0) }, ean, "", "", "",
+                new Font("Arial", 10f), new StringFormat(), true, Box.Size, 0f, 1, -1, false, false, "");
+            var serial = new SerialShape(Box.Location, Box.Size, new Font("Arial", 10f), ean, Serial(1, 9, 1, 1, 3));
+            using (var bmp = new Bitmap(700, 400))
+            using (var g = Graphics.FromImage(bmp))
+            {
+                Assert.ThrowsAny<Exception>(() => field.RIPImage(g, table.Rows[0], 0, 3.125f, 3.125f));
+                field.RIPImage(g, null, 0, 3.125f, 3.125f);   // no row: no data, nothing to refuse
+                Assert.ThrowsAny<Exception>(() => serial.RIPImage(g, null, 0, 3.125f, 3.125f));
+            }
+            Assert.Equal(new[] { 96.0, 96.0 }, new[] { field.AddBarcode.Resolution, serial.AddBarcode.Resolution });
+        }
+
         static string Counter(string info, int n, int offset = 0)
         {
             var values = new List<string>();
