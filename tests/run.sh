@@ -15,8 +15,8 @@ for class in $classes; do
   for try in 1 2; do
     out=$(xvfb-run -a mono xunit.console.exe Tests.dll -noshadow -parallel none -class "$class" "$@" 2>&1)
     line=$(echo "$out" | grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" | tail -1)
-    # A crash of the mono runtime itself (no summary) is run once more.
-    [ -n "$line" ] && break
+    # A crash of the mono runtime itself (no summary) or an Xvfb not yet ready is run once more.
+    [ -n "$line" ] && ! echo "$out" | grep -q "Could not open display" && break
   done
   echo "$out" | grep -vE "^(Nhan lenh|L co du lieu|phan hoi|nhan phan|Da ghi)"
   if [ -z "$line" ]; then echo "$class: no result"; failed=$((failed + 1)); continue; fi

@@ -89,6 +89,11 @@ namespace PODProccess.Controllers
                         ProcessMessage(_Encoding.GetString(receiveBytes));
                     }             
                 }
+                catch (Exception e) when (e is ObjectDisposedException || (e as SocketException)?.SocketErrorCode == SocketError.Interrupted)
+                {
+                    // Disconnect closed the client: the thread ends.
+                    return;
+                }
                 catch (Exception e)
                 {
                     Console.WriteLine(e.Message);
